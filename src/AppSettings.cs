@@ -94,7 +94,7 @@ namespace Shadow_Programmer
 
                 if (File.Exists(File_Path))
                 {
-                    IniFile File_Parser = new IniFile(File_Path);
+                    Ini_File_Manager File_Parser = new Ini_File_Manager(File_Path);
                     List<string> Parameters_List = File_Parser.Get_Parameters_From_INI("Parameters Settings");
 
                     if (Parameters_List != null && Parameters_List.Count > 0)

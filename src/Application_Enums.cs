@@ -129,6 +129,22 @@ namespace Shadow_Programmer
 	    SPECIAL_COMMAND_TO_DELETE_LOGGER = 198,
 	    FORCE_SAVING_NEW_DEVICE_SETTINGS = 199,
         MAINTANANCE_SERVER_HANDSHAKE_MESSAGE = 201,
+        CLIENT_BLACKBOX_DATA_OBJECT = 202,
+        DEVICE_ADDED_MESSAGE = 203,
+        DEVICE_LOCATION_REPORT_MESSAGE = 204,
+        DEVICE_REMOVED_MESSAGE = 205,
+        END_TRIP_DETAILS_MESSAGE = 206,
+        END_TRIP_GPS_DEBUG_MESSAGE = 207,
+        ENTER_EXIT_WAREHOUSE_MODE_EVENT_REPORT_MESSAGE = 208,
+        ERROR_REPORT_MESSAGE = 209,
+        IGNITION_EVENT_MESSAGE = 210,
+        INTERNAL_SAFETY_ACCIDENT_MESSAGE = 211,
+        INTERNAL_SAFETY_BLACKBOX_DATA_MESSAGE = 212,
+        INTERNAL_SAFETY_MANEUVER_MESSAGE = 213,
+        SIMPLE_EVENT_REPORT_MESSAGE = 214,
+        START_STOP_MOVMENTS_EVENT_REPORT_MESSAGE = 215,
+        TCOIN_ACTIVE_EVENT_REPORT_MESSAGE = 216,
+        ZALTAZO_SHADOW_ACTIVE_EVENT_REPORT_MESSAGE = 217,
 	    /// <summary>
 	    /// This member and the one below use 254 and 255, the top two values that still fit in one
 	    /// byte.
@@ -484,4 +500,15 @@ namespace Shadow_Programmer
     /// </summary>
     public enum Connected_Devices_Grid_Columns_IDs { DEVICE_MAC_COLUMN, DATA_TO_SEND_COLUMN, SEND_MESSAGE_TO_DEVICE_COLUMN, START_MONITOR_MODE_COLUMN, STOP_MONITOR_MODE_COLUMN, START_MODEM_SESSION_COLUMN, START_GPS_SESSION_COLUMN, DISCONNECT_FROM_DEVICE_COLUMN, CONNECTED_DEVICE_OBJECT_COLUMN };
     
+    /// <summary>
+    /// Field 23 of an internal safety device event.
+    /// </summary>
+    public enum Internal_Safety_Devices_Event_Types_Enum { BLACKBOX_DATA = 1, MANEUVER = 2, ACCIDENT = 3 };
+
+    /// <summary>
+    /// The status of a device reply; the program's own ACK command writes 1 for ACK and 0 for NCK.
+    /// </summary>
+    public enum Messages_ACK_Error_Codes_Enum { FAILURE = 0, SUCCESS = 1 };
+
+    public enum Messages_ACK_Parameter_ID_Types_Enum { UNKNOWN_ACK_PARAMETER_ID = 0 };
 }

@@ -20,7 +20,7 @@ namespace Shadow_Programmer
 
         public        override      byte                Get_Message_Type()
         {
-            return (byte)Messages_Types_Enum.DEVICE_ACK_MESSAGE;
+            return (byte)Messages_Types_Enum.ACK_MESSAGE;
         }
     }
 }

@@ -24,7 +24,7 @@ namespace Shadow_Programmer
 
         public        override      byte                Get_Message_Type()
         {
-            return (byte)Messages_Types_Enum.INPUT_CHANGE_STATE_EVENT_REPORT_MESSAGE;
+            return (byte)Messages_Types_Enum.DEVICE_INPUT_CHANGED_STATE_EVENT;
         }
     }
 }

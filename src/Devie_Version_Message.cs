@@ -27,7 +27,7 @@ namespace Shadow_Programmer
 
         public        override      byte                Get_Message_Type()
         {
-            return (byte)Messages_Types_Enum.VERSION_INFO_MESSAGE;
+            return (byte)Messages_Types_Enum.DEVICE_VERSION_MESSAGE;
         }
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace Shadow_Programmer
 
         public        override      byte                Get_Message_Type()
         {
-            return (byte)Messages_Types_Enum.FINISH_ACCELEROMETER_CALIBRATION_EVENT_REPORT_MESSAGE;
+            return (byte)Messages_Types_Enum.FINISH_ACCELEROMETER_CALIBRATION_EVENT;
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Shadow_Programmer
 
         public        override      byte                Get_Message_Type()
         {
-            return (byte)Messages_Types_Enum.MODEM_FOTA_STATUS_MESSAGE;
+            return (byte)Messages_Types_Enum.MODEM_FOTA_MESSAGE;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Shadow_Programmer
 
         public        override      byte                Get_Message_Type()
         {
-            return (byte)Messages_Types_Enum.SMS_EVENT_REPORT_MESSAGE;
+            return (byte)Messages_Types_Enum.SMS_RECIEVED_EVENT;
         }
     }
 }

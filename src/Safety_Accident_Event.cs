@@ -24,7 +24,7 @@ namespace Shadow_Programmer
 
         public        override      byte                Get_Message_Type()
         {
-            return (byte)Messages_Types_Enum.SAFETY_ACCIDENT_MESSAGE;
+            return (byte)Messages_Types_Enum.SAFETY_ACCIDENT_REPORT_MESSAGE;
         }
     }
 }

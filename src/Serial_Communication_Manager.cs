@@ -779,7 +779,7 @@ namespace Shadow_Programmer
                     Save_DFU_Packet_Result_Enum Packet_Result = (Save_DFU_Packet_Result_Enum)Incoming_Data_Buffer[6];
                     string Notification = Global_Functions.Get_Save_DFU_Packet_Response_Command_Status_Description(Packet_Result);
 
-                    if (Packet_Result == Save_DFU_Packet_Result_Enum.DFU_SUCCESS_PREPARE_ACK)
+                    if (Packet_Result == Save_DFU_Packet_Result_Enum.SUCCSESS_SAVE_PACKET)
                     {
                         Prefrom_Operations_While_Finish_To_Send_Command(Notification, System.Drawing.Color.DeepSkyBlue);
                     }

@@ -261,8 +261,8 @@ namespace Shadow_Programmer
                     // Fields 6 and 7 are hex text. Field 6 holds the GPS block and field 7 holds
                     // the accelerometer and gyro samples, each decoded into its own byte list with
                     // its own read position.
-                    List<byte> GPS_Data_List = Global_Functions.Get_Binary_Text_String_As_Binary_List(Message_Fields[6]);
-                    List<byte> Accelerometer_Data_List = Global_Functions.Get_Binary_Text_String_As_Binary_List(Message_Fields[7]);
+                    List<byte> GPS_Data_List = Get_Binary_Data_List(Message_Fields[6], 0);
+                    List<byte> Accelerometer_Data_List = Get_Binary_Data_List(Message_Fields[7], 0);
 
                     int GPS_Data_Bytes_Position = 0;
                     // The GPS block layout is latitude (4 bytes), longitude (4), heading (2),
@@ -665,7 +665,7 @@ namespace Shadow_Programmer
         {
             try
             {
-                if(Sub_Event_Type == (byte)SAFETY_Events_Types_Enum.ACCIDENT_REPORT)
+                if(Sub_Event_Type == (byte)SAFETY_Events_Types_Enum.Accident_Report)
                 {
                     // The accident layout is three signed 16-bit peaks followed by a type byte and
                     // a report-type byte, 8 bytes in all.
@@ -698,7 +698,7 @@ namespace Shadow_Programmer
             {
                 // Only the two ignition sub types are accepted. The sub type itself becomes the
                 // new state, and no payload bytes are read.
-                if (Sub_Event_Type == (byte)IGNITION_Events_Types_Enum.IGNITION_OFF_EVENT || Sub_Event_Type == (byte)IGNITION_Events_Types_Enum.IGNITION_ON_EVENT)
+                if (Sub_Event_Type == (byte)IGNITION_Events_Types_Enum.Ignition_Became_Off || Sub_Event_Type == (byte)IGNITION_Events_Types_Enum.Ignition_Became_On)
                 {
                     Ignition_Event ignition_event = new Ignition_Event();
                     ignition_event.Ignition_New_State = (IGNITION_Events_Types_Enum)Sub_Event_Type;

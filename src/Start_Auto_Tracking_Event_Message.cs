@@ -34,7 +34,7 @@ namespace Shadow_Programmer
 
         public        override      byte                Get_Message_Type()
         {
-            return (byte)Messages_Types_Enum.START_AUTO_TRACKING_EVENT_REPORT_MESSAGE;
+            return (byte)Messages_Types_Enum.START_AUTOMATIC_TRACKING_EVENT_REPORT_MESSAGE;
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Shadow_Programmer
 
         public        override      byte                Get_Message_Type()
         {
-            return (byte)Messages_Types_Enum.STOP_AUTO_TRACKING_EVENT_REPORT_MESSAGE;
+            return (byte)Messages_Types_Enum.STOP_AUTOMATIC_TRACKING_EVENT_REPORT_MESSAGE;
         }
     }
 }

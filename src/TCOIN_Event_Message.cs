@@ -23,7 +23,7 @@ namespace Shadow_Programmer
 
             // Only the exact connected type code counts as connected; every other value is
             // described as a disconnect.
-            if (this.Tcoin_Event_Type == (byte)(Messages_Types_Enum.TCOIN_CONNECTED_EVENT_REPORT_MESSAGE))
+            if (this.Tcoin_Event_Type == (byte)(Messages_Types_Enum.TCOIN_CONNECTED_TO_DEVICE_EVENT_REPORT_MESSAGE))
             {
                 this.Tcoin_Event_Description = "TCOIN Connected";
             }

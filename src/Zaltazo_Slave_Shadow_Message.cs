@@ -19,7 +19,7 @@ namespace Shadow_Programmer
             this.Mac_Address    = "";
             this.RSSI           = "";
 
-            if (this.Event_Type == (byte)(Messages_Types_Enum.ZALTAZO_SHADOW_CONNECTED_EVENT_REPORT_MESSAGE))
+            if (this.Event_Type == (byte)(Messages_Types_Enum.ZALTAZO_SLAVE_SHADOW_CONNECTED_TO_DEVICE_EVENT_REPORT_MESSAGE))
             {
                 this.Event_Description = "Zaltazo Slave Shadow Connected";
             }
