@@ -164,7 +164,8 @@ namespace Shadow_Programmer
 
         /// <summary>
         /// Commands are built before connecting, so nothing is opened when no operation is chosen.
-        /// The error count, the active GUI and the timer are only set after the port connects.
+        /// The error count and the active GUI are only set after the port connects. The timer starts
+        /// either way, so the error a failed connect queued is shown and does not end the next session.
         /// </summary>
         private void Start_Session_Button_Click(object sender, EventArgs e)
         {
@@ -178,9 +179,9 @@ namespace Shadow_Programmer
                         Enet3_Manager.Total_Comm_Error_Count = 0;
 
                         Set_GUI(Set_GUI_Options_Enum.Set_GUI_For_Session_Active);
-
-                        Refresh_Data_Timer.Start();
                     }
+
+                    Refresh_Data_Timer.Start();
                 }
                 else
                 {

@@ -248,6 +248,8 @@ namespace Shadow_Programmer
 
                 if (List_Of_Messages != null && List_Of_Messages.Count > 0)
                 {
+                    Serial_Cmds_Mngr.Is_Get_Any_Data_From_Device = true;
+
                     for (int i = 0; i < List_Of_Messages.Count; i++)
                     {
                         // A frame that is a logger event is never treated as a reply to the
