@@ -63,7 +63,7 @@ namespace Shadow_Programmer
         {
             switch ((Messages_ACK_Error_Codes_Enum)Command_Response_Status)
             {
-                case Messages_ACK_Error_Codes_Enum.SUCCESS: return "Succsess";
+                case Messages_ACK_Error_Codes_Enum.SUCCESS: return "Success";
                 case Messages_ACK_Error_Codes_Enum.FAILURE: return "Failure";
             }
 

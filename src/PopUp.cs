@@ -26,7 +26,8 @@ namespace Shadow_Programmer
 
         /// <summary>
         /// Grows one pixel per 1 ms tick up to a third of the parent's height. It then shrinks one
-        /// pixel per 30 ms tick and closes at 2 pixels.
+        /// pixel per 30 ms tick and closes at 8 pixels: under Mono this borderless form still
+        /// counts a 6-pixel frame, and a smaller height wraps its client height and breaks painting.
         /// </summary>
         private void Main_Timer_Tick(object sender, EventArgs e)
         {
@@ -42,7 +43,7 @@ namespace Shadow_Programmer
             }
             else
             {
-                if (this.Height > 2)
+                if (this.Height > 8)
                     this.Height--;
                 else
                     this.Close();
@@ -65,7 +66,7 @@ namespace Shadow_Programmer
             PopMaxHeight = ParentForm.Height / 3;
             ParentLocation = ParentForm.Location;
             PopUpWidth = PopUpMaxWidth;  
-            PopHeight = 0;  
+            PopHeight = 8;  
             this.Width = PopUpWidth;
             this.Height = PopHeight;
             PopUpLocation.Y = ParentLocation.Y + ParentHeight - PopHeight - 26;

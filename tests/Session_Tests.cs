@@ -40,11 +40,11 @@ public class Session_Tests
                 "Saving Firmware Packet #3 In Device  | Packet Saved", "Saving Firmware Packet #4 In Device  | Packet Saved",
                 "Saving Firmware Packet #5 In Device  | Packet Saved", "Saving Firmware Packet #6 In Device  | Packet Saved",
                 "Waiting For Finish To Preform Firmware Update | SV:3.2, HV:1.0, BM:00000007, MAC:C0:FF:EE:00:00:01, MV:BG95, SCN:8997201, HT:7",
-                "Save Parameter 17 In Device | Succsess", "Save Parameter 20 In Device | Succsess", "Saving New Settings In Device | ",
+                "Save Parameter 17 In Device | Success", "Save Parameter 20 In Device | Success", "Saving New Settings In Device | ",
                 "Read Parameter 17 From Device | ID:17, Value:5", "Read Parameter 20 From Device | ID:20, Value:abc",
-                "Delete Parking DB From Devie | Succsess",
+                "Delete Parking DB From Devie | Success",
                 "Reading Version From Device | SV:3.2, HV:1.0, BM:00000007, MAC:C0:FF:EE:00:00:01, MV:BG95, SCN:8997201, HT:7",
-                "Turn Off The Device | Succsess" }, Driver.Rows);
+                "Turn Off The Device | Success" }, Driver.Rows);
             Assert.Equal(new[] { "blue: Succsessfully Finish To Send All Commands To Device" }, Driver.Pop_Ups);
             Assert.Contains("got command 112", Line.Log);
         }
@@ -62,7 +62,7 @@ public class Session_Tests
             Assert.True(Driver.Run_Session(10000), Line.Log);
 
             Assert.Equal(2, Driver.Rows.Count);
-            Assert.Equal("Send Request To Device To Force Sending Device Location | Succsess", Driver.Rows[1]);
+            Assert.Equal("Send Request To Device To Force Sending Device Location | Success", Driver.Rows[1]);
             Assert.Equal(new[] { "blue: Succsessfully Finish To Send All Commands To Device" }, Driver.Pop_Ups);
             Assert.True(Serial_Line.Wait_For(() => Line.Log.Contains("logger event 501 acknowledged"), 3000), Line.Log);
         }
