@@ -1,3 +1,4 @@
+using System.IO.Ports;
 using System.Windows.Forms;
 using Shadow_Programmer;
 using Xunit;
@@ -26,6 +27,10 @@ public class Start_Tests
             Assert.False(Box(Window, "Programm_Firmware_CheckBox").Enabled);
             Assert.False(Box(Window, "Programm_Settings_CheckBox").Enabled);
             Assert.False(Box(Window, "Read_Device_Settings_CheckBox").Enabled);
+
+            ToolStripComboBox Ports = (ToolStripComboBox)((MenuStrip)Window.Controls.Find("mainMenu", true)[0]).Items["Comm_Ports_ComboBox"];
+            Assert.Equal(SerialPort.GetPortNames().Length, Ports.Items.Count);
+            Assert.Equal(Ports.Items.Count > 0 ? 0 : -1, Ports.SelectedIndex);
         }
     }
 }
