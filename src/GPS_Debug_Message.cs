@@ -19,8 +19,6 @@ namespace Shadow_Programmer
 
         public        override      byte                Get_Message_Type()
         {
-            // This type code is shared with the end-trip family, so callers cannot tell this
-            // report apart by type code alone.
             return (byte)Messages_Types_Enum.END_TRIP_GPS_DEBUG_MESSAGE;
         }
     }
