@@ -89,8 +89,7 @@ def parse_text_command(data):
 class Device:
     def __init__(self, options, port):
         self.options, self.port = options, port
-        self.parameters = dict(p.split("=", 1) for p in options.parameter)
-        self.parameters = {int(k): v for k, v in self.parameters.items()}
+        self.parameters = {int(k): v for k, v in (p.split("=", 1) for p in options.parameter)}
         self.commands_answered = 0
         self.last_command_time = 0.0
         self.event_reference = 500
