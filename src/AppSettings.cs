@@ -29,9 +29,10 @@ namespace Shadow_Programmer
         {
             try
             {
-                // The packet list is cleared first, so a failed load never leaves packets from the
-                // previous archive behind.
+                // The packet list and the flag are cleared first, so a failed load never leaves
+                // packets or a valid flag from the previous archive behind.
                 Programmer_Data.DFU_Data.Reset();
+                Programmer_Data.Is_Have_Valid_Firmware = false;
 
                 if (File.Exists(File_Path))
                 {
@@ -50,8 +51,7 @@ namespace Shadow_Programmer
                     DAT_File_Name = Get_File_Name_And_Path(Temp_Directory, "*.dat");
                     Hardware_Type = Get_Hardware_Type(Get_File_Name_And_Path(Temp_Directory, "*.TYP"));
 
-                    // The flag is only set when parsing succeeds; on failure it keeps its previous
-                    // value.
+                    // The flag is only set when parsing succeeds; on failure it stays false.
                     if (BLE_FirmWare_Parser.Try_To_Parse_DFU_Files(BIN_File_Name, DAT_File_Name, Hardware_Type, Prefrom_Hardware_Validation, ref Programmer_Data.DFU_Data))
                     {
                         if (Programmer_Data.DFU_Data.Have_Valid_Data == true)

@@ -253,7 +253,7 @@ namespace Shadow_Programmer
             try
             {
                 FileStream Stream;
-                Stream = new FileStream(Path, FileMode.Open);
+                Stream = new FileStream(Path, FileMode.Open, FileAccess.Read);
                 // The cast limits files to 2 GB; one Read call is assumed to fill the whole
                 // buffer.
                 int Length = (int)Stream.Length;

@@ -376,9 +376,15 @@ namespace Shadow_Programmer
                     // Escaping happens after the checksum, so the receiver must unescape before it
                     // sums.
                     string Fixed_Command_Data = Get_Fixed_Message_After_Byte_Replace(Command_Data);
-                    string Command = "$" + Fixed_Command_Data + "*" + CheckSum.ToString("X2") + "\r\n";
 
-                    return Command;
+                    // Escaping gives "" for a char above 255, the same char that cuts the checksum
+                    // short, so no command with an empty body or a partial checksum is built.
+                    if (Fixed_Command_Data != "")
+                    {
+                        string Command = "$" + Fixed_Command_Data + "*" + CheckSum.ToString("X2") + "\r\n";
+
+                        return Command;
+                    }
                 }
             }
             catch
@@ -396,7 +402,8 @@ namespace Shadow_Programmer
             {
                 for (int i = 0; i < Original_Message.Length; i++)
                 {
-                    // A char above 255 throws, and the catch returns the partial sum.
+                    // A char above 255 throws, and the catch returns the partial sum, which
+                    // Get_Result_Command then drops.
                     Checksum += Convert.ToByte(Original_Message[i]);
                 }
             }
@@ -513,9 +520,9 @@ namespace Shadow_Programmer
 
                     if (Hex_Array.Count > 0)
                     {
-                        // Decoding with the system code page is needed for bytes above 0x7F to map
-                        // back to the same bytes when the frame is written out.
-                        return Encoding.Default.GetString(Hex_Array.ToArray());
+                        // Latin-1 maps each byte to the char with the same code, so bytes above 0x7F
+                        // map back to the same bytes when the frame is written out.
+                        return Encoding.GetEncoding(28591).GetString(Hex_Array.ToArray());
                     }
                 }
                 catch

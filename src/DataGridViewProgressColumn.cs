@@ -59,15 +59,15 @@ namespace Shadow_Programmer
                     // Below 20 the bar is orange, from 20 to 24 it is yellow, and from 25 up it is
                     // lime green. Zero or less draws no bar or text.
                     if (progressVal < 20)
-                        g.FillRectangle(new SolidBrush(Color.Orange), cellBounds.X + 2, cellBounds.Y + 2, Convert.ToInt32((percentage * cellBounds.Width - 4)), cellBounds.Height - 4);
+                        g.FillRectangle(Brushes.Orange, cellBounds.X + 2, cellBounds.Y + 2, Convert.ToInt32((percentage * cellBounds.Width - 4)), cellBounds.Height - 4);
                     else if (progressVal < 25)
-                        g.FillRectangle(new SolidBrush(Color.Yellow), cellBounds.X + 2, cellBounds.Y + 2, Convert.ToInt32((percentage * cellBounds.Width - 4)), cellBounds.Height - 4);
+                        g.FillRectangle(Brushes.Yellow, cellBounds.X + 2, cellBounds.Y + 2, Convert.ToInt32((percentage * cellBounds.Width - 4)), cellBounds.Height - 4);
                     else
-                        g.FillRectangle(new SolidBrush(Color.LimeGreen), cellBounds.X + 2, cellBounds.Y + 2, Convert.ToInt32((percentage * cellBounds.Width - 4)), cellBounds.Height - 4);
+                        g.FillRectangle(Brushes.LimeGreen, cellBounds.X + 2, cellBounds.Y + 2, Convert.ToInt32((percentage * cellBounds.Width - 4)), cellBounds.Height - 4);
 
                     // The text starts at the horizontal centre of the cell, so its left edge is at
                     // the middle.
-                    g.DrawString(progressVal.ToString() + "%", cellStyle.Font, new SolidBrush(Color.White), cellBounds.X + cellBounds.Width / 2, cellBounds.Y + 2);
+                    g.DrawString(progressVal.ToString() + "%", cellStyle.Font, Brushes.White, cellBounds.X + cellBounds.Width / 2, cellBounds.Y + 2);
                 }
             }
             catch

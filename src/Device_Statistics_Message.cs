@@ -65,8 +65,6 @@ namespace Shadow_Programmer
             // Calculate Enet Power Consumption
             Device_Power_Consumption_Mah    +=  2.1 * System.Convert.ToDouble(this.Total_Seconds_Enet_Is_Active);
 
-            Device_Power_Consumption_Mah    += 2.1  * System.Convert.ToDouble(this.Total_Seconds_Enet_Is_Active);
-
             // Calculate Button Power Consumption
             Device_Power_Consumption_Mah    += 1.1  * System.Convert.ToDouble(this.Total_Seconds_Button_Is_Active);
 
@@ -79,10 +77,14 @@ namespace Shadow_Programmer
             double Battery_Percengtage      = (Device_Power_Consumption_Mah / Battery_Capacity_Mah) * 100.0;
 
             // Below 100 the result is the part left, e.g. 20 used gives "80.0 % ". At 100 or above
-            // the used value is returned as is.
+            // nothing is left.
             if (Battery_Percengtage < 100)
             {
                 Battery_Percengtage = 100 - Battery_Percengtage;
+            }
+            else
+            {
+                Battery_Percengtage = 0;
             }
 
             return Battery_Percengtage.ToString("0.0") + " % ";

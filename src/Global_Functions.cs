@@ -47,7 +47,7 @@ namespace Shadow_Programmer
                 if (Incoming_Data_Buffer != null && Incoming_Data_Buffer.Count > 5 &&
                     Incoming_Data_Buffer[0] == 0x00 && Incoming_Data_Buffer[1] == Header_Type)
                 {
-                    string Data_Str = Encoding.Default.GetString(Incoming_Data_Buffer.ToArray(), 5, Incoming_Data_Buffer.Count - 5);
+                    string Data_Str = Encoding.GetEncoding(28591).GetString(Incoming_Data_Buffer.ToArray(), 5, Incoming_Data_Buffer.Count - 5);
 
                     return new List<string>(Data_Str.Trim().Split(','));
                 }

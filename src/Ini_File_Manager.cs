@@ -70,7 +70,7 @@ namespace Shadow_Programmer
             Byte[] BufferAllSections = new Byte[10000];
             int bytesreturned = GetPrivateProfileSectionNames(BufferAllSections, 10000, path);
             string A = Encoding.ASCII.GetString(BufferAllSections, 0, bytesreturned);
-            return A.Trim().Split(new char[] { '\0' });
+            return A.Trim().Trim('\0').Split(new char[] { '\0' });
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace Shadow_Programmer
             Byte[] BufferAllSections = new Byte[10000];
             int bytesreturned = GetPrivateProfileSection(Section, BufferAllSections, 10000, path);
             string A = Encoding.ASCII.GetString(BufferAllSections, 0, bytesreturned);
-            return A.Trim().Split(new char[] { '\0' });
+            return A.Trim().Trim('\0').Split(new char[] { '\0' });
         }
 
         /// <summary>

@@ -17,8 +17,8 @@ namespace Shadow_Programmer
     /// <summary>
     /// Static facade over one serial link to the device. Init must run before any other member,
     /// because the fields it sets are used without null checks. One background thread drives
-    /// reading and sending, while the UI thread queues commands. The command list is shared between
-    /// these threads with no locking.
+    /// reading and sending, while the UI thread queues commands. Both threads lock Serial_Cmds_Mngr
+    /// to touch the command list.
     /// </summary>
     public static class Serial_Communication_Manager
     {
@@ -71,6 +71,10 @@ namespace Shadow_Programmer
         {
             try
             {
+                // A worker left over from an earlier connection is stopped before its port closes,
+                // so only one worker drives the queue and the port.
+                Kill_Processing_Thread();
+
                 // Closing first lets the same object reopen on another port name, because PortName
                 // cannot be changed while the port is open.
                 if (Serial_Port.IsOpen == true)
@@ -82,8 +86,6 @@ namespace Shadow_Programmer
                 Serial_Port.PortName = Comm_Name;
                 Serial_Port.Open();
 
-                // A thread left over from an earlier connection is not stopped here. Disconnect is
-                // the path that aborts it.
                 Main_Process_Thread = new Thread(Process);
                 // The status must be Active before Start. Process exits its loop at once when the
                 // status is not Active.
@@ -138,8 +140,12 @@ namespace Shadow_Programmer
                 {
                     if (Serial_Port.IsOpen == true)
                     {
-                        Process_Multiple_Messages_Reading();
-                        Process_Messages_Sending();
+                        // The pass holds the queue, so the UI thread's adds and resets wait for it.
+                        lock (Serial_Cmds_Mngr)
+                        {
+                            Process_Multiple_Messages_Reading();
+                            Process_Messages_Sending();
+                        }
                     }
                     else
                     {
@@ -870,7 +876,7 @@ namespace Shadow_Programmer
             {
                 Serial_Communication_Status = Shadow_Programmer.Serial_Communication_Status.Communication_Not_Active;
                 Serial_Port.Close();
-                Serial_Cmds_Mngr.Reset();
+                lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Reset();
                 Kill_Processing_Thread();
             }
             catch
@@ -932,7 +938,7 @@ namespace Shadow_Programmer
 
                     if (New_Message != null && New_Message != "")
                     {
-                        Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.SAVE_PARAMETER_MESSAGE, string.Format("Save Parameter {0} In Device", Parameter_ID), New_Message, Message_Reference_Number,
+                        lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.SAVE_PARAMETER_MESSAGE, string.Format("Save Parameter {0} In Device", Parameter_ID), New_Message, Message_Reference_Number,
                                                            Parameter_ID, null, 1500, true));
 
                         return true;
@@ -955,7 +961,7 @@ namespace Shadow_Programmer
 
                     if (New_Message != null && New_Message != "")
                     {
-                        Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.PARAMETER_REQUEST_MESSAGE, string.Format("Read Parameter {0} From Device", Parameter_ID), New_Message, Message_Reference_Number,
+                        lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.PARAMETER_REQUEST_MESSAGE, string.Format("Read Parameter {0} From Device", Parameter_ID), New_Message, Message_Reference_Number,
                                                            Parameter_ID, null, 1500, true));
                         return true;
                     }
@@ -980,7 +986,7 @@ namespace Shadow_Programmer
 
                     if (New_Message != null && New_Message != "")
                     {
-                        Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.DELETE_PARKING_DB_MESSAGE, "Delete Parking DB From Devie", New_Message, Message_Reference_Number, 0, null, 1500, true));
+                        lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.DELETE_PARKING_DB_MESSAGE, "Delete Parking DB From Devie", New_Message, Message_Reference_Number, 0, null, 1500, true));
                         return true;
                     }
                 }
@@ -1001,7 +1007,7 @@ namespace Shadow_Programmer
 
                     if (New_Message != null && New_Message != "")
                     {
-                        Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.TURN_OFF_DEVICE_MESSAGE, "Turn Off The Device", New_Message, Message_Reference_Number, 0, null, 1500, true));
+                        lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.TURN_OFF_DEVICE_MESSAGE, "Turn Off The Device", New_Message, Message_Reference_Number, 0, null, 1500, true));
                         return true;
                     }
                 }
@@ -1022,7 +1028,7 @@ namespace Shadow_Programmer
 
                     if (New_Message != null && New_Message != "")
                     {
-                        Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.REQUEST_DEVICE_LOCATION_MESSAGE, "Send Request To Device To Force Sending Device Location", New_Message, Message_Reference_Number, 0, null, 1500, true));
+                        lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.REQUEST_DEVICE_LOCATION_MESSAGE, "Send Request To Device To Force Sending Device Location", New_Message, Message_Reference_Number, 0, null, 1500, true));
                         return true;
                     }
                 }
@@ -1043,7 +1049,7 @@ namespace Shadow_Programmer
 
                     if (New_Message != null && New_Message != "")
                     {
-                        Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.DEVICE_VERSION_MESSAGE, "Reading Version From Device", New_Message, Message_Reference_Number, 0, null, 1500, true));
+                        lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.DEVICE_VERSION_MESSAGE, "Reading Version From Device", New_Message, Message_Reference_Number, 0, null, 1500, true));
                         return true;
                     }
                 }
@@ -1064,7 +1070,7 @@ namespace Shadow_Programmer
 
                     if (New_Message != null && New_Message != "")
                     {
-                        Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.FORCE_SAVING_NEW_DEVICE_SETTINGS, "Saving New Settings In Device", New_Message, Message_Reference_Number, 0, null, 1500, true));
+                        lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.FORCE_SAVING_NEW_DEVICE_SETTINGS, "Saving New Settings In Device", New_Message, Message_Reference_Number, 0, null, 1500, true));
                         return true;
                     }
                 }
@@ -1086,7 +1092,7 @@ namespace Shadow_Programmer
 
                     if (New_Message != null && New_Message != "")
                     {
-                        Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.SPECIAL_COMMAND_TO_DELETE_LOGGER, "Reset EEPROM", New_Message, Message_Reference_Number, 0, null, 1500, true));
+                        lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.SPECIAL_COMMAND_TO_DELETE_LOGGER, "Reset EEPROM", New_Message, Message_Reference_Number, 0, null, 1500, true));
                         return true;
                     }
                 }
@@ -1111,7 +1117,7 @@ namespace Shadow_Programmer
                 {
                     uint Message_Reference_Number = Get_Next_Refernce_Number();
 
-                    Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.WAIT_FOR_FINISH_DFU_PROCESS_FAKE_COMMAD, "Waiting For Finish To Preform Firmware Update",
+                    lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.WAIT_FOR_FINISH_DFU_PROCESS_FAKE_COMMAD, "Waiting For Finish To Preform Firmware Update",
                                                                       "", Message_Reference_Number, 0, null, 30000, true));
 
                     return true;
@@ -1138,12 +1144,12 @@ namespace Shadow_Programmer
 
                     if (Packet_Type == DFU_Packet_Type_Enum.HARDWARE_VALIDATION_PACKET_TYPE)
                     {
-                        Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.FIRMWARE_PACKET_MESSAGE, string.Format("Saving Firmware Packet #{0} In Device ", PacketID),
+                        lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.FIRMWARE_PACKET_MESSAGE, string.Format("Saving Firmware Packet #{0} In Device ", PacketID),
                                                                       "", Message_Reference_Number, 0, Command_Data, 10000, true));
                     }
                     else
                     {
-                        Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.FIRMWARE_PACKET_MESSAGE, string.Format("Saving Firmware Packet #{0} In Device ", PacketID),
+                        lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Commands_List.Add(new Cmd_Object(Messages_Types_Enum.FIRMWARE_PACKET_MESSAGE, string.Format("Saving Firmware Packet #{0} In Device ", PacketID),
                                                                       "", Message_Reference_Number, 0, Command_Data, 5000, true));
                     }
                         return true;
@@ -1163,19 +1169,22 @@ namespace Shadow_Programmer
 
         /// <summary>
         /// Returns the current number and advances the counter. For example, 999999999 is returned
-        /// and the next call gives 1, so 0 is never used. Not synchronized, so calls from the UI
-        /// thread and the worker thread can race.
+        /// and the next call gives 1, so 0 is never used. The lock keeps calls from the UI thread
+        /// and the worker thread from taking the same number.
         /// </summary>
         private static uint Get_Next_Refernce_Number()
         {
-            uint Next_Refernce_Number_To_Send = Command_Refernce_Number;
-
-            if ((++Command_Refernce_Number) > 999999999)
+            lock (Serial_Cmds_Mngr)
             {
-                Command_Refernce_Number = 1;
-            }
+                uint Next_Refernce_Number_To_Send = Command_Refernce_Number;
 
-            return Next_Refernce_Number_To_Send;
+                if ((++Command_Refernce_Number) > 999999999)
+                {
+                    Command_Refernce_Number = 1;
+                }
+
+                return Next_Refernce_Number_To_Send;
+            }
         }
 
 
@@ -1201,7 +1210,7 @@ namespace Shadow_Programmer
         {
             if (Serial_Cmds_Mngr != null)
             {
-                Serial_Cmds_Mngr.Reset();
+                lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Reset();
             }
         }
 

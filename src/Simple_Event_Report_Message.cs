@@ -14,8 +14,8 @@ namespace Shadow_Programmer
 
             try
             {
-                // Casting a byte to the enum does not validate it. IDs with no case here, and the
-                // two empty cases, leave Event_Description null.
+                // Casting a byte to the enum does not validate it, so IDs with no case here take the
+                // default; the two empty cases leave Event_Description null.
                 switch ((Messages_Types_Enum)this.Event_EID)
                 {
 
@@ -32,6 +32,7 @@ namespace Shadow_Programmer
 
                     case Messages_Types_Enum.LOCATION_REPORT_WITH_NEARBY_NETWORK_CELLS_EVENT_REPORT_MESSAGE: break;
                     case Messages_Types_Enum.DEVICE_STATISTICS_MESSAGE: break;
+                    default: this.Event_Description = "Uknown event Type"; break;
                 }
             }
             catch

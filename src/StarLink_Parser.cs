@@ -95,10 +95,11 @@ namespace Shadow_Programmer
                 {
                     Device_ACK_Message _Device_ACK_Message = new Device_ACK_Message();
                     // Field 3 is the reference number of the message being acknowledged, and field
-                    // 4 is the result code. The saved parameter ID in field 5 is only present for
-                    // some acknowledgements.
+                    // 4 is the result code. The result code and the saved parameter ID in field 5
+                    // are only present for some acknowledgements.
                     _Device_ACK_Message.Original_Message_Refernce_Number = Convert.ToUInt32(Message_Fields[3]);
-                    _Device_ACK_Message.ACK_Result = Convert.ToByte(Message_Fields[4]);
+                    if (Message_Fields.Length >= 5)
+                        _Device_ACK_Message.ACK_Result = Convert.ToByte(Message_Fields[4]);
                     if (Message_Fields.Length >= 6)
                         _Device_ACK_Message.Save_Parameter_ID = Convert.ToUInt16(Message_Fields[5]);
                     Message.Message_Details = _Device_ACK_Message;
@@ -766,7 +767,7 @@ namespace Shadow_Programmer
         {
             try
             {
-                if (Data_List.Count >= 34)
+                if (Data_List.Count >= Data_Pos + 36)
                 {
                     // The layout is a filter error bitmask (2 bytes), then an original GPS block
                     // and a last-valid GPS block. Each block holds year (2), five 1-byte date and

@@ -75,6 +75,7 @@ public class File_Jobs_Tests
     public void Bad_Firmware_Packages_Are_Rejected()
     {
         AppSettings.Init();
+        Assert.True(AppSettings.Update_DFU_File(Make_Firmware_Zip("good.zip", Bytes(10), Bytes(10), "7"), true));
 
         Assert.False(AppSettings.Update_DFU_File(Make_Firmware_Zip("nodat.zip", Bytes(10), null, "7"), true));
         Assert.False(AppSettings.Update_DFU_File(Make_Firmware_Zip("notyp.zip", Bytes(10), Bytes(10), null), true));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using Shadow_Programmer;
@@ -118,6 +119,28 @@ public class Rules_Tests
     }
 
     [Fact]
+    public void Connecting_Again_Stops_The_Earlier_Worker()
+    {
+        FieldInfo Worker = typeof(Serial_Communication_Manager).GetField("Main_Process_Thread", BindingFlags.NonPublic | BindingFlags.Static);
+        using (Serial_Line Line = new Serial_Line())
+        {
+            Serial_Communication_Manager.Init();
+            try
+            {
+                Assert.True(Serial_Communication_Manager.Connect(Line.Program_Port));
+                Thread First = (Thread)Worker.GetValue(null);
+                Assert.True(Serial_Communication_Manager.Connect(Line.Program_Port));
+
+                Assert.True(Serial_Line.Wait_For(() => !First.IsAlive, 2000));
+            }
+            finally
+            {
+                Serial_Communication_Manager.Disconnect();
+            }
+        }
+    }
+
+    [Fact]
     public void Logger_Event_With_Too_Few_Fields_Gets_Only_The_ACK_Frame()
     {
         using (Serial_Line Line = new Serial_Line())
@@ -156,6 +179,14 @@ public class Rules_Tests
         Assert.Equal(2026, Location.EDT.Year);
         Assert.Equal("TCOIN Connected", ((TCOIN_Event_Message)TCOIN.Message_Details).Tcoin_Event_Description);
         Assert.Equal("Zaltazo Slave Shadow Connected", ((Zaltazo_Slave_Shadow_Message)Shadow.Message_Details).Event_Description);
+    }
+
+    [Fact]
+    public void Statistics_Battery_Estimate_Counts_Each_Part_Once()
+    {
+        Device_Statistics_Message Statistics = new Device_Statistics_Message { Total_Seconds_Enet_Is_Active = 1000 };
+
+        Assert.Equal("41.7 % ", Statistics.Get_Battery_Used_Percentage(1, true, true));
     }
 
     static Server_Message Parse(string Text)

@@ -4,7 +4,7 @@ using Xunit;
 
 public class Session_Tests
 {
-    const string Settings = "[Parameters Settings]\nParameterID_17=5\nParameterID_20=abc\n";
+    const string Settings = "[Parameters Settings]\nParameterID_17=5\nParameterID_20=caf\u00e9\n";
 
     [Fact]
     public void Start_With_Nothing_Chosen_Asks_For_An_Operation()
@@ -41,7 +41,7 @@ public class Session_Tests
                 "Saving Firmware Packet #5 In Device  | Packet Saved", "Saving Firmware Packet #6 In Device  | Packet Saved",
                 "Waiting For Finish To Preform Firmware Update | SV:3.2, HV:1.0, BM:00000007, MAC:C0:FF:EE:00:00:01, MV:BG95, SCN:8997201, HT:7",
                 "Save Parameter 17 In Device | Success", "Save Parameter 20 In Device | Success", "Saving New Settings In Device | ",
-                "Read Parameter 17 From Device | ID:17, Value:5", "Read Parameter 20 From Device | ID:20, Value:abc",
+                "Read Parameter 17 From Device | ID:17, Value:5", "Read Parameter 20 From Device | ID:20, Value:caf\u00e9",
                 "Delete Parking DB From Devie | Success",
                 "Reading Version From Device | SV:3.2, HV:1.0, BM:00000007, MAC:C0:FF:EE:00:00:01, MV:BG95, SCN:8997201, HT:7",
                 "Turn Off The Device | Success" }, Driver.Rows);
