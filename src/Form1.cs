@@ -27,7 +27,7 @@ namespace Shadow_Programmer
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.Timer Refresh_Data_Timer;
-        private System.Windows.Forms.ToolStripStatusLabel Testsr_Status_Label;
+        private System.Windows.Forms.ToolStripStatusLabel Session_Status_Label;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
         private System.Windows.Forms.MenuStrip mainMenu;
         private System.Windows.Forms.ToolStripComboBox Comm_Ports_ComboBox;
@@ -38,15 +38,15 @@ namespace Shadow_Programmer
         private System.Windows.Forms.ImageList Image_List;
         private System.Windows.Forms.ProgressBar Progress;
         private System.Windows.Forms.SplitContainer splitContainer2;
-        private System.Windows.Forms.GroupBox Test_Results_GroupBox;
-        private System.Windows.Forms.CheckBox Turn_Off_Device_CheckBox_CheckBox;
+        private System.Windows.Forms.GroupBox Operations_GroupBox;
+        private System.Windows.Forms.CheckBox Turn_Off_Device_CheckBox;
         private System.Windows.Forms.TextBox Settings_File_Result_TextBox;
         private System.Windows.Forms.Button Choose_Settings_Button;
         private System.Windows.Forms.CheckBox Programm_Settings_CheckBox;
         private System.Windows.Forms.TextBox Firmware_File_Result_TextBox;
         private System.Windows.Forms.Button Choose_Firmware_Button;
         private System.Windows.Forms.CheckBox Programm_Firmware_CheckBox;
-        private System.Windows.Forms.GroupBox Test_Status_GroupBox;
+        private System.Windows.Forms.GroupBox Operation_Status_GroupBox;
         private System.Windows.Forms.DataGridView Operation_Status_Grid;
         private System.Windows.Forms.OpenFileDialog OpenAFileDlg;
         private System.Windows.Forms.CheckBox Auto_Scroll_ChecBox;
@@ -230,7 +230,7 @@ namespace Shadow_Programmer
         /// </summary>
         void Process_Leds()
         {
-            Testsr_Status_Label.Text = "Status: Active Total Comm Errors (" + Enet3_Manager.Total_Comm_Error_Count.ToString() + ")";
+            Session_Status_Label.Text = "Status: Active Total Comm Errors (" + Enet3_Manager.Total_Comm_Error_Count.ToString() + ")";
 
             if (Enet3_Manager.LED_RX_ON_TIMER > 0)
             {
@@ -410,7 +410,7 @@ namespace Shadow_Programmer
 
                 Force_Server_Connection_CheckBox.Checked = true;
 
-                Turn_Off_Device_CheckBox_CheckBox.Checked = false;
+                Turn_Off_Device_CheckBox.Checked = false;
 
                 Programm_Firmware_CheckBox.Enabled = false;
 
@@ -418,13 +418,13 @@ namespace Shadow_Programmer
 
                 Read_Device_Settings_CheckBox.Enabled = false;
 
-                Turn_Off_Device_CheckBox_CheckBox.Enabled = false;
+                Turn_Off_Device_CheckBox.Enabled = false;
 
                 Firmware_File_Result_TextBox.Text = "";
 
                 Settings_File_Result_TextBox.Text = "";
 
-                Testsr_Status_Label.Text = "Status: Not Active";
+                Session_Status_Label.Text = "Status: Not Active";
 
                 Operation_Status_Grid.Rows.Clear();
             }
@@ -450,11 +450,11 @@ namespace Shadow_Programmer
 
                 Delete_Parking_DB_CheckBox.Enabled = true;
 
-                Turn_Off_Device_CheckBox_CheckBox.Enabled = true;
+                Turn_Off_Device_CheckBox.Enabled = true;
 
                 Read_Device_Version_CheckBox.Enabled = true;
                 
-                Testsr_Status_Label.Text = "Status: Not Active";
+                Session_Status_Label.Text = "Status: Not Active";
             }
             else if (GUI_Option == Set_GUI_Options_Enum.Set_GUI_For_Session_Active)
             {
@@ -476,13 +476,13 @@ namespace Shadow_Programmer
 
                 Delete_Parking_DB_CheckBox.Enabled = false;
 
-                Turn_Off_Device_CheckBox_CheckBox.Enabled = false;
+                Turn_Off_Device_CheckBox.Enabled = false;
 
                 Read_Device_Version_CheckBox.Enabled = false;
 
                 Operation_Status_Grid.Rows.Clear();
 
-                Testsr_Status_Label.Text = "Status: Active";
+                Session_Status_Label.Text = "Status: Active";
             }
         }
 
@@ -597,7 +597,7 @@ namespace Shadow_Programmer
 
             // Turning the device off and requesting a location are exclusive. If both were somehow
             // checked, only turn off is queued.
-            if (Turn_Off_Device_CheckBox_CheckBox.Checked)
+            if (Turn_Off_Device_CheckBox.Checked)
             {
                 Serial_Communication_Manager.Add_Turn_Off_Device_Message();
             }
@@ -619,10 +619,10 @@ namespace Shadow_Programmer
         /// box fires its own handler, which re-enables this box; the next line then disables that
         /// other box.
         /// </summary>
-        private void Turn_Off_Device_CheckBox_CheckBox_CheckedChanged(object sender, EventArgs e)
+        private void Turn_Off_Device_CheckBox_CheckedChanged(object sender, EventArgs e)
         {
 
-            if (Turn_Off_Device_CheckBox_CheckBox.Checked)
+            if (Turn_Off_Device_CheckBox.Checked)
             {
                 Force_Server_Connection_CheckBox.Checked = false;
 
@@ -642,13 +642,13 @@ namespace Shadow_Programmer
 
             if (Force_Server_Connection_CheckBox.Checked)
             {
-                Turn_Off_Device_CheckBox_CheckBox.Checked = false;
+                Turn_Off_Device_CheckBox.Checked = false;
 
-                Turn_Off_Device_CheckBox_CheckBox.Enabled = false;
+                Turn_Off_Device_CheckBox.Enabled = false;
             }
             else
             {
-                Turn_Off_Device_CheckBox_CheckBox.Enabled = true;
+                Turn_Off_Device_CheckBox.Enabled = true;
             }
         }
 
@@ -671,7 +671,7 @@ namespace Shadow_Programmer
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.Testsr_Status_Label = new System.Windows.Forms.ToolStripStatusLabel();
+            this.Session_Status_Label = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
             this.Refresh_Data_Timer = new System.Windows.Forms.Timer(this.components);
             this.mainMenu = new System.Windows.Forms.MenuStrip();
@@ -683,19 +683,19 @@ namespace Shadow_Programmer
             this.Image_List = new System.Windows.Forms.ImageList(this.components);
             this.Progress = new System.Windows.Forms.ProgressBar();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
-            this.Test_Results_GroupBox = new System.Windows.Forms.GroupBox();
+            this.Operations_GroupBox = new System.Windows.Forms.GroupBox();
             this.Prefrom_Hardware_Validation_CheckBox = new System.Windows.Forms.CheckBox();
             this.Read_Device_Version_CheckBox = new System.Windows.Forms.CheckBox();
             this.Read_Device_Settings_CheckBox = new System.Windows.Forms.CheckBox();
             this.Delete_Parking_DB_CheckBox = new System.Windows.Forms.CheckBox();
-            this.Turn_Off_Device_CheckBox_CheckBox = new System.Windows.Forms.CheckBox();
+            this.Turn_Off_Device_CheckBox = new System.Windows.Forms.CheckBox();
             this.Settings_File_Result_TextBox = new System.Windows.Forms.TextBox();
             this.Choose_Settings_Button = new System.Windows.Forms.Button();
             this.Programm_Settings_CheckBox = new System.Windows.Forms.CheckBox();
             this.Firmware_File_Result_TextBox = new System.Windows.Forms.TextBox();
             this.Choose_Firmware_Button = new System.Windows.Forms.Button();
             this.Programm_Firmware_CheckBox = new System.Windows.Forms.CheckBox();
-            this.Test_Status_GroupBox = new System.Windows.Forms.GroupBox();
+            this.Operation_Status_GroupBox = new System.Windows.Forms.GroupBox();
             this.Auto_Scroll_ChecBox = new System.Windows.Forms.CheckBox();
             this.Operation_Status_Grid = new System.Windows.Forms.DataGridView();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -709,8 +709,8 @@ namespace Shadow_Programmer
             this.splitContainer2.Panel1.SuspendLayout();
             this.splitContainer2.Panel2.SuspendLayout();
             this.splitContainer2.SuspendLayout();
-            this.Test_Results_GroupBox.SuspendLayout();
-            this.Test_Status_GroupBox.SuspendLayout();
+            this.Operations_GroupBox.SuspendLayout();
+            this.Operation_Status_GroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Operation_Status_Grid)).BeginInit();
             this.SuspendLayout();
             // 
@@ -720,7 +720,7 @@ namespace Shadow_Programmer
             this.statusStrip1.BackColor = System.Drawing.SystemColors.Info;
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabel1,
-            this.Testsr_Status_Label,
+            this.Session_Status_Label,
             this.toolStripStatusLabel2});
             this.statusStrip1.Location = new System.Drawing.Point(0, 491);
             this.statusStrip1.Name = "statusStrip1";
@@ -734,14 +734,14 @@ namespace Shadow_Programmer
             this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
             this.toolStripStatusLabel1.Size = new System.Drawing.Size(0, 17);
             // 
-            // Testsr_Status_Label
+            // Session_Status_Label
             // 
-            this.Testsr_Status_Label.AutoToolTip = true;
-            this.Testsr_Status_Label.BackColor = System.Drawing.Color.FromArgb(255, 192, 128);
-            this.Testsr_Status_Label.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.Testsr_Status_Label.Name = "Testsr_Status_Label";
-            this.Testsr_Status_Label.Size = new System.Drawing.Size(178, 17);
-            this.Testsr_Status_Label.Text = "Tester Status: Tester Is Not Active";
+            this.Session_Status_Label.AutoToolTip = true;
+            this.Session_Status_Label.BackColor = System.Drawing.Color.FromArgb(255, 192, 128);
+            this.Session_Status_Label.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.Session_Status_Label.Name = "Session_Status_Label";
+            this.Session_Status_Label.Size = new System.Drawing.Size(178, 17);
+            this.Session_Status_Label.Text = "Tester Status: Tester Is Not Active";
             // 
             // toolStripStatusLabel2
             // 
@@ -848,37 +848,37 @@ namespace Shadow_Programmer
             // 
             // splitContainer2.Panel1
             // 
-            this.splitContainer2.Panel1.Controls.Add(this.Test_Results_GroupBox);
+            this.splitContainer2.Panel1.Controls.Add(this.Operations_GroupBox);
             // 
             // splitContainer2.Panel2
             // 
-            this.splitContainer2.Panel2.Controls.Add(this.Test_Status_GroupBox);
+            this.splitContainer2.Panel2.Controls.Add(this.Operation_Status_GroupBox);
             this.splitContainer2.Size = new System.Drawing.Size(395, 477);
             this.splitContainer2.SplitterDistance = 177;
             this.splitContainer2.TabIndex = 104;
             // 
-            // Test_Results_GroupBox
+            // Operations_GroupBox
             // 
-            this.Test_Results_GroupBox.Controls.Add(this.Force_Server_Connection_CheckBox);
-            this.Test_Results_GroupBox.Controls.Add(this.Prefrom_Hardware_Validation_CheckBox);
-            this.Test_Results_GroupBox.Controls.Add(this.Read_Device_Version_CheckBox);
-            this.Test_Results_GroupBox.Controls.Add(this.Read_Device_Settings_CheckBox);
-            this.Test_Results_GroupBox.Controls.Add(this.Delete_Parking_DB_CheckBox);
-            this.Test_Results_GroupBox.Controls.Add(this.Turn_Off_Device_CheckBox_CheckBox);
-            this.Test_Results_GroupBox.Controls.Add(this.Settings_File_Result_TextBox);
-            this.Test_Results_GroupBox.Controls.Add(this.Choose_Settings_Button);
-            this.Test_Results_GroupBox.Controls.Add(this.Programm_Settings_CheckBox);
-            this.Test_Results_GroupBox.Controls.Add(this.Firmware_File_Result_TextBox);
-            this.Test_Results_GroupBox.Controls.Add(this.Choose_Firmware_Button);
-            this.Test_Results_GroupBox.Controls.Add(this.Programm_Firmware_CheckBox);
-            this.Test_Results_GroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Test_Results_GroupBox.ForeColor = System.Drawing.Color.Lime;
-            this.Test_Results_GroupBox.Location = new System.Drawing.Point(0, 0);
-            this.Test_Results_GroupBox.Name = "Test_Results_GroupBox";
-            this.Test_Results_GroupBox.Size = new System.Drawing.Size(395, 177);
-            this.Test_Results_GroupBox.TabIndex = 90;
-            this.Test_Results_GroupBox.TabStop = false;
-            this.Test_Results_GroupBox.Text = "Operations To Prefrom";
+            this.Operations_GroupBox.Controls.Add(this.Force_Server_Connection_CheckBox);
+            this.Operations_GroupBox.Controls.Add(this.Prefrom_Hardware_Validation_CheckBox);
+            this.Operations_GroupBox.Controls.Add(this.Read_Device_Version_CheckBox);
+            this.Operations_GroupBox.Controls.Add(this.Read_Device_Settings_CheckBox);
+            this.Operations_GroupBox.Controls.Add(this.Delete_Parking_DB_CheckBox);
+            this.Operations_GroupBox.Controls.Add(this.Turn_Off_Device_CheckBox);
+            this.Operations_GroupBox.Controls.Add(this.Settings_File_Result_TextBox);
+            this.Operations_GroupBox.Controls.Add(this.Choose_Settings_Button);
+            this.Operations_GroupBox.Controls.Add(this.Programm_Settings_CheckBox);
+            this.Operations_GroupBox.Controls.Add(this.Firmware_File_Result_TextBox);
+            this.Operations_GroupBox.Controls.Add(this.Choose_Firmware_Button);
+            this.Operations_GroupBox.Controls.Add(this.Programm_Firmware_CheckBox);
+            this.Operations_GroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Operations_GroupBox.ForeColor = System.Drawing.Color.Lime;
+            this.Operations_GroupBox.Location = new System.Drawing.Point(0, 0);
+            this.Operations_GroupBox.Name = "Operations_GroupBox";
+            this.Operations_GroupBox.Size = new System.Drawing.Size(395, 177);
+            this.Operations_GroupBox.TabIndex = 90;
+            this.Operations_GroupBox.TabStop = false;
+            this.Operations_GroupBox.Text = "Operations To Prefrom";
             // 
             // Prefrom_Hardware_Validation_CheckBox
             // 
@@ -934,19 +934,19 @@ namespace Shadow_Programmer
             this.Delete_Parking_DB_CheckBox.Text = "Delete Parking DB";
             this.Delete_Parking_DB_CheckBox.UseVisualStyleBackColor = true;
             // 
-            // Turn_Off_Device_CheckBox_CheckBox
+            // Turn_Off_Device_CheckBox
             // 
-            this.Turn_Off_Device_CheckBox_CheckBox.AutoSize = true;
-            this.Turn_Off_Device_CheckBox_CheckBox.Enabled = false;
-            this.Turn_Off_Device_CheckBox_CheckBox.ForeColor = System.Drawing.Color.White;
-            this.Turn_Off_Device_CheckBox_CheckBox.Location = new System.Drawing.Point(9, 132);
-            this.Turn_Off_Device_CheckBox_CheckBox.Name = "Turn_Off_Device_CheckBox_CheckBox";
-            this.Turn_Off_Device_CheckBox_CheckBox.Size = new System.Drawing.Size(124, 17);
-            this.Turn_Off_Device_CheckBox_CheckBox.TabIndex = 12;
-            this.Turn_Off_Device_CheckBox_CheckBox.TabStop = false;
-            this.Turn_Off_Device_CheckBox_CheckBox.Text = "Turn Off The Device";
-            this.Turn_Off_Device_CheckBox_CheckBox.UseVisualStyleBackColor = true;
-            this.Turn_Off_Device_CheckBox_CheckBox.CheckedChanged += new System.EventHandler(this.Turn_Off_Device_CheckBox_CheckBox_CheckedChanged);
+            this.Turn_Off_Device_CheckBox.AutoSize = true;
+            this.Turn_Off_Device_CheckBox.Enabled = false;
+            this.Turn_Off_Device_CheckBox.ForeColor = System.Drawing.Color.White;
+            this.Turn_Off_Device_CheckBox.Location = new System.Drawing.Point(9, 132);
+            this.Turn_Off_Device_CheckBox.Name = "Turn_Off_Device_CheckBox";
+            this.Turn_Off_Device_CheckBox.Size = new System.Drawing.Size(124, 17);
+            this.Turn_Off_Device_CheckBox.TabIndex = 12;
+            this.Turn_Off_Device_CheckBox.TabStop = false;
+            this.Turn_Off_Device_CheckBox.Text = "Turn Off The Device";
+            this.Turn_Off_Device_CheckBox.UseVisualStyleBackColor = true;
+            this.Turn_Off_Device_CheckBox.CheckedChanged += new System.EventHandler(this.Turn_Off_Device_CheckBox_CheckedChanged);
             // 
             // Settings_File_Result_TextBox
             // 
@@ -1020,18 +1020,18 @@ namespace Shadow_Programmer
             this.Programm_Firmware_CheckBox.Text = "Program Firmware";
             this.Programm_Firmware_CheckBox.UseVisualStyleBackColor = true;
             // 
-            // Test_Status_GroupBox
+            // Operation_Status_GroupBox
             // 
-            this.Test_Status_GroupBox.Controls.Add(this.Auto_Scroll_ChecBox);
-            this.Test_Status_GroupBox.Controls.Add(this.Operation_Status_Grid);
-            this.Test_Status_GroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Test_Status_GroupBox.ForeColor = System.Drawing.Color.Lime;
-            this.Test_Status_GroupBox.Location = new System.Drawing.Point(0, 0);
-            this.Test_Status_GroupBox.Name = "Test_Status_GroupBox";
-            this.Test_Status_GroupBox.Size = new System.Drawing.Size(395, 296);
-            this.Test_Status_GroupBox.TabIndex = 88;
-            this.Test_Status_GroupBox.TabStop = false;
-            this.Test_Status_GroupBox.Text = "Operation Status";
+            this.Operation_Status_GroupBox.Controls.Add(this.Auto_Scroll_ChecBox);
+            this.Operation_Status_GroupBox.Controls.Add(this.Operation_Status_Grid);
+            this.Operation_Status_GroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Operation_Status_GroupBox.ForeColor = System.Drawing.Color.Lime;
+            this.Operation_Status_GroupBox.Location = new System.Drawing.Point(0, 0);
+            this.Operation_Status_GroupBox.Name = "Operation_Status_GroupBox";
+            this.Operation_Status_GroupBox.Size = new System.Drawing.Size(395, 296);
+            this.Operation_Status_GroupBox.TabIndex = 88;
+            this.Operation_Status_GroupBox.TabStop = false;
+            this.Operation_Status_GroupBox.Text = "Operation Status";
             // 
             // Auto_Scroll_ChecBox
             // 
@@ -1159,10 +1159,10 @@ namespace Shadow_Programmer
             this.splitContainer2.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer2)).EndInit();
             this.splitContainer2.ResumeLayout(false);
-            this.Test_Results_GroupBox.ResumeLayout(false);
-            this.Test_Results_GroupBox.PerformLayout();
-            this.Test_Status_GroupBox.ResumeLayout(false);
-            this.Test_Status_GroupBox.PerformLayout();
+            this.Operations_GroupBox.ResumeLayout(false);
+            this.Operations_GroupBox.PerformLayout();
+            this.Operation_Status_GroupBox.ResumeLayout(false);
+            this.Operation_Status_GroupBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Operation_Status_Grid)).EndInit();
             this.ResumeLayout(false);
         }

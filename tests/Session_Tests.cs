@@ -30,7 +30,7 @@ public class Session_Tests
             Assert.True(AppSettings.Update_Settings_File(File_Jobs_Tests.Make_Settings_File("session.ini", Settings)));
             Driver.Choose_Port(Line.Program_Port);
             Driver.Tick("Programm_Firmware_CheckBox", "Programm_Settings_CheckBox", "Read_Device_Settings_CheckBox",
-                        "Delete_Parking_DB_CheckBox", "Turn_Off_Device_CheckBox_CheckBox");
+                        "Delete_Parking_DB_CheckBox", "Turn_Off_Device_CheckBox");
 
             Assert.True(Driver.Run_Session(20000), Line.Log);
 
