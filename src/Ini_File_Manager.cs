@@ -57,7 +57,6 @@ namespace Shadow_Programmer
         /// </summary>
         public int Read_Int(string Section, string Key, int Default)
         {
-            StringBuilder RetVal = new StringBuilder(1024);
             return GetPrivateProfileInt(Section, Key, Default, path);
         }
 

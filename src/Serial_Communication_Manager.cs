@@ -5,8 +5,6 @@ using System.Text;
 using System.IO.Ports;
 using System.Threading;
 
-using Shadow_Programmer;
-
 using System.Windows.Forms;
 
 namespace Shadow_Programmer
@@ -482,7 +480,7 @@ namespace Shadow_Programmer
 
                     string[] Fixed_Logger_Message_Data_Array = Logger_Message.Trim().Split(',');
 
-                    Server_Message Logger_Event = new Shadow_Programmer.Server_Message();
+                    Server_Message Logger_Event = new Server_Message();
 
                     // Passed by ref to the parser. The value that comes back is not used
                     // afterwards, and the ACK uses Logger_Event.Message_Reference_Number instead.
@@ -874,7 +872,7 @@ namespace Shadow_Programmer
         {
             try
             {
-                Serial_Communication_Status = Shadow_Programmer.Serial_Communication_Status.Communication_Not_Active;
+                Serial_Communication_Status = Serial_Communication_Status.Communication_Not_Active;
                 Serial_Port.Close();
                 lock (Serial_Cmds_Mngr) Serial_Cmds_Mngr.Reset();
                 Kill_Processing_Thread();
@@ -898,12 +896,12 @@ namespace Shadow_Programmer
         {
             if (On_Communication_Notification != null)
             {
-                Serial_Communication_Notification New_Notification = new Shadow_Programmer.Serial_Communication_Notification(Notification_Description,
-                                                                                                                              Notification_Value,
-                                                                                                                              Serial_Cmds_Mngr.Get_Progress_Percentage(),
-                                                                                                                              Notification_Color,
-                                                                                                                              Is_Error_Notification,
-                                                                                                                              Is_Finish_To_Process_All_Session);
+                Serial_Communication_Notification New_Notification = new Serial_Communication_Notification(Notification_Description,
+                                                                                                            Notification_Value,
+                                                                                                            Serial_Cmds_Mngr.Get_Progress_Percentage(),
+                                                                                                            Notification_Color,
+                                                                                                            Is_Error_Notification,
+                                                                                                            Is_Finish_To_Process_All_Session);
 
                 On_Communication_Notification(New_Notification);
                 // Every error notification ends the connection and empties the queue, and this
