@@ -20,9 +20,8 @@ namespace Shadow_Programmer
 
                 if (Fixed_Parameter_Value != null && Fixed_Parameter_Value != "")
                 {
-                    // A type of 4 writes a parameter and 3 reads one; the ID is padded to four
-                    // digits, so 17 becomes "0017".
-                    Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, 4, true);
+                    // The ID is padded to four digits, so 17 becomes "0017".
+                    Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.SAVE_PARAMETER_MESSAGE, true);
                     Command += Parameter_ID.ToString("0000") + ",";
                     Command += Fixed_Parameter_Value;
 
@@ -42,7 +41,7 @@ namespace Shadow_Programmer
 
             try
             {
-                Command  = Get_Command_Header(Device_IMEI, Command_Reference_Number, 3, true);
+                Command  = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.PARAMETER_REQUEST_MESSAGE, true);
                 Command += Parameter_ID.ToString("0000");
 
                 return Get_Result_Command(Command);
@@ -60,7 +59,7 @@ namespace Shadow_Programmer
 
             try
             {
-                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, 102, true);
+                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.ACTIVATE_TRACKING_MODE_MESSAGE, true);
                 Command += Total_Time_Tracking_Mode_Active.ToString() + ",";
                 Command += Time_Interval_To_Send_Location_Report.ToString();
 
@@ -79,7 +78,7 @@ namespace Shadow_Programmer
 
             try
             {
-                Command  = Get_Command_Header(Device_IMEI, Command_Reference_Number, 111, true);
+                Command  = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.ACTIVATE_MOVING_STOP_MODE_MESSAGE, true);
                 Command += Total_Time_Mode_Active.ToString() + ",";
                 Command += (Send_Events_Imediatally == true ? "1" : "0");
 
@@ -100,7 +99,7 @@ namespace Shadow_Programmer
             {
                 // Commands without data pass false, so no trailing comma follows the reference
                 // number.
-                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, 112, false);
+                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.TURN_OFF_DEVICE_MESSAGE, false);
 
                 return Get_Result_Command(Command);
             }
@@ -117,7 +116,7 @@ namespace Shadow_Programmer
 
             try
             {
-                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, 103, false);
+                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.DELETE_PARKING_DB_MESSAGE, false);
 
                 return Get_Result_Command(Command);
             }
@@ -134,7 +133,7 @@ namespace Shadow_Programmer
 
             try
             {
-                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, 1, false);
+                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.DEVICE_VERSION_MESSAGE, false);
 
                 return Get_Result_Command(Command);
             }
@@ -151,7 +150,7 @@ namespace Shadow_Programmer
 
             try
             {
-                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, 199, false);
+                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.FORCE_SAVING_NEW_DEVICE_SETTINGS, false);
 
                 return Get_Result_Command(Command);
             }
@@ -168,7 +167,7 @@ namespace Shadow_Programmer
 
             try
             {
-                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, 198, false);
+                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.SPECIAL_COMMAND_TO_DELETE_LOGGER, false);
 
                 return Get_Result_Command(Command);
             }
@@ -185,7 +184,7 @@ namespace Shadow_Programmer
 
             try
             {
-                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, 99, false);
+                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.DO_RESET_TO_DEVICE_MESSAGE, false);
 
                 return Get_Result_Command(Command);
             }
@@ -202,7 +201,7 @@ namespace Shadow_Programmer
 
             try
             {
-                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, 5, false);
+                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.REQUEST_DEVICE_LOCATION_MESSAGE, false);
 
                 return Get_Result_Command(Command);
             }
@@ -219,7 +218,7 @@ namespace Shadow_Programmer
 
             try
             {
-                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, 108, true);
+                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.MODEM_FOTA_MESSAGE, true);
                 Command += File_Name;
 
                 return Get_Result_Command(Command);
@@ -243,7 +242,7 @@ namespace Shadow_Programmer
 
                 if (Data != null && Data.Length > 0)
                 {
-                    Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, 104, true);
+                    Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.FIRMWARE_PACKET_MESSAGE, true);
 
                     for (int i = 0; i < Data.Length; i++)
                     {
@@ -266,7 +265,7 @@ namespace Shadow_Programmer
 
             try
             {
-                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, 2, true);
+                Command = Get_Command_Header(Device_IMEI, Command_Reference_Number, (byte)Messages_Types_Enum.ACK_MESSAGE, true);
                 Command += Original_Message_Reference_Number.ToString() + ",";
 
                 if (Is_ACK == true)
