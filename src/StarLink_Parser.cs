@@ -385,74 +385,75 @@ namespace Shadow_Programmer
                             else
                                 Message.Message_Details = Try_To_Parse_External_Device_Event_Message(Device_ID, Data_Format, Data);
                         }
-                        else if ((byte)Message.EID == 73 && Message_Fields.Length >= 22)
+                        else if ((byte)Message.EID == (byte)Messages_Types_Enum.LEECH_CONNECTED_EVENT && Message_Fields.Length >= 22)
                         {
                             Devie_Added_Message _Devie_Added_Message = new Devie_Added_Message();
                             _Devie_Added_Message.Device_ID = Message_Fields[20];
                             _Devie_Added_Message.Device_Version = Message_Fields[21];
                             Message.Message_Details = _Devie_Added_Message;
                         }
-                        else if ((byte)Message.EID == 74 && Message_Fields.Length >= 22)
+                        else if ((byte)Message.EID == (byte)Messages_Types_Enum.LEECH_DISCONNECTED_EVENT && Message_Fields.Length >= 22)
                         {
                             Devie_Removed_Message _Devie_Removed_Message = new Devie_Removed_Message();
                             _Devie_Removed_Message.Device_ID = Message_Fields[20];
                             _Devie_Removed_Message.Device_Version = Message_Fields[21];
                             Message.Message_Details = _Devie_Removed_Message;
                         }
-                        else if ((byte)Message.EID == 109 && Message_Fields.Length >= 21)
+                        else if ((byte)Message.EID == (byte)Messages_Types_Enum.START_AUTOMATIC_TRACKING_EVENT_REPORT_MESSAGE && Message_Fields.Length >= 21)
                         {
                             Message.Message_Details = new Start_Auto_Tracking_Event_Message(Convert.ToByte(Message_Fields[20]));
                         }
-                        else if ((byte)Message.EID == 110 && Message_Fields.Length >= 21)
+                        else if ((byte)Message.EID == (byte)Messages_Types_Enum.STOP_AUTOMATIC_TRACKING_EVENT_REPORT_MESSAGE && Message_Fields.Length >= 21)
                         {
                             Message.Message_Details = new Stop_Auto_Tracking_Event_Message(Convert.ToByte(Message_Fields[20]));
                         }
-                        else if((byte)Message.EID == 123 && Message_Fields.Length >= 21)
+                        else if((byte)Message.EID == (byte)Messages_Types_Enum.DEVICE_INPUT_CHANGED_STATE_EVENT && Message_Fields.Length >= 21)
                         {
                             Message.Message_Details = new Device_Input_Change_State_Event(Convert.ToByte(Message_Fields[20]));
                         }
-                        else if ((byte)Message.EID == 44)
+                        else if ((byte)Message.EID == (byte)Messages_Types_Enum.MOVEMENT_DETECTED_EVENT)
                         {
                             // These event IDs carry no extra fields. The pairs 44/45 and 128/129
                             // map to the same message class with a 1 or 0 flag taken from which ID
                             // arrived.
                             Message.Message_Details = new Start_Stop_Movements_Event_Message(1);
                         }
-                        else if ((byte)Message.EID == 45)
+                        else if ((byte)Message.EID == (byte)Messages_Types_Enum.END_OF_MOVEMENT_DETECTED_EVENT)
                         {
                             Message.Message_Details = new Start_Stop_Movements_Event_Message(0);
                         }
-                        else if((byte)Message.EID == 128)
+                        else if((byte)Message.EID == (byte)Messages_Types_Enum.ENTER_TO_WAREHOUSE_MODE_EVENT_REPORT_MESSAGE)
                         {
                             Message.Message_Details = new Enter_Or_Exit_From_Warehouse_Mode_Event_Message(1);
                         }
-                        else if ((byte)Message.EID == 129)
+                        else if ((byte)Message.EID == (byte)Messages_Types_Enum.EXIT_FROM_WAREHOUSE_MODE_EVENT_REPORT_MESSAGE)
                         {
                             Message.Message_Details = new Enter_Or_Exit_From_Warehouse_Mode_Event_Message(0);
                         }
-                        else if ((byte)Message.EID == 115)
+                        else if ((byte)Message.EID == (byte)Messages_Types_Enum.LEECH_START_TRIP_EVENT)
                         {
                             Message.Message_Details = new Leech_Start_Trip_Event_Message();
                         }
-                        else if ((byte)Message.EID == 116 && Message_Fields.Length >= 22)
+                        else if ((byte)Message.EID == (byte)Messages_Types_Enum.LEECH_END_TRIP_EVENT && Message_Fields.Length >= 22)
                         {
                             Leech_End_Trip_Event_Message _Leech_End_Trip_Event_Message = new Leech_End_Trip_Event_Message();
                             _Leech_End_Trip_Event_Message.Trip_Total_Distance = Convert.ToUInt32(Message_Fields[20]);
                             _Leech_End_Trip_Event_Message.Trip_Maximal_Speed = Convert.ToByte(Message_Fields[21]);
                             Message.Message_Details = _Leech_End_Trip_Event_Message;
                         }
-                        else if ((byte)Message.EID == 124 && Message_Fields.Length >= 23)
+                        else if ((byte)Message.EID == (byte)Messages_Types_Enum.FINISH_ACCELEROMETER_CALIBRATION_EVENT && Message_Fields.Length >= 23)
                         {
                             Finish_Accelerometer_Calibration_Event_Report_Message _Finish_Accelerometer_Calibration_Event_Report_Message = new Finish_Accelerometer_Calibration_Event_Report_Message(
                                 Convert.ToByte(Message_Fields[20]), Convert.ToByte(Message_Fields[21]), Convert.ToByte(Message_Fields[22]));
                             Message.Message_Details = _Finish_Accelerometer_Calibration_Event_Report_Message;
                         }
-                        else if ((byte)Message.EID == 126 && Message_Fields.Length >= 21)
+                        else if ((byte)Message.EID == (byte)Messages_Types_Enum.SMS_RECIEVED_EVENT && Message_Fields.Length >= 21)
                         {
                             SMS_Event_Report_Message _SMS_Event_Report_Message = new SMS_Event_Report_Message(Message_Fields[20]);
                             Message.Message_Details = _SMS_Event_Report_Message;
                         }
-                        else if ((((byte)Message.EID == 113) || ((byte)Message.EID == 114)) && Message_Fields.Length >= 24)
+                        else if ((((byte)Message.EID == (byte)Messages_Types_Enum.TCOIN_CONNECTED_TO_DEVICE_EVENT_REPORT_MESSAGE) ||
+                                  ((byte)Message.EID == (byte)Messages_Types_Enum.TCOIN_DISCONNECTED_FROM_DEVICE_EVENT_REPORT_MESSAGE)) && Message_Fields.Length >= 24)
                         {
                             // Both of these event IDs share one class, which keeps the ID to tell
                             // them apart. The MAC address, voltage, temperature and RSSI are kept
@@ -464,7 +465,8 @@ namespace Shadow_Programmer
                             _TCOIN_Event_Message.TCOIN_RSSI = Message_Fields[23];
                             Message.Message_Details = _TCOIN_Event_Message;
                         }
-                        else if ((((byte)Message.EID == 118) || ((byte)Message.EID == 119)) && Message_Fields.Length >= 22)
+                        else if ((((byte)Message.EID == (byte)Messages_Types_Enum.ZALTAZO_SLAVE_SHADOW_CONNECTED_TO_DEVICE_EVENT_REPORT_MESSAGE) ||
+                                  ((byte)Message.EID == (byte)Messages_Types_Enum.ZALTAZO_SLAVE_SHADOW_DISCONNECTED_FROM_DEVICE_EVENT_REPORT_MESSAGE)) && Message_Fields.Length >= 22)
                         {
                             // Both IDs share one class, which keeps the ID. The MAC address and
                             // RSSI stay as raw text.
@@ -490,7 +492,14 @@ namespace Shadow_Programmer
                             }
                             Message.Message_Details = _Error_Report_Message;
                         }
-                        else if ((byte)Message.EID == 80 || (byte)Message.EID == 81 || (byte)Message.EID == 82 || (byte)Message.EID == 83 || (byte)Message.EID == 130 || (byte)Message.EID == 131 || (byte)Message.EID == 132 || (byte)Message.EID == 136)
+                        else if ((byte)Message.EID == (byte)Messages_Types_Enum.FAST_TRACK_START_EVENT ||
+                                 (byte)Message.EID == (byte)Messages_Types_Enum.FAST_TRACK_END_EVENT ||
+                                 (byte)Message.EID == (byte)Messages_Types_Enum.SMART_TRACK_START_EVENT ||
+                                 (byte)Message.EID == (byte)Messages_Types_Enum.SMART_TRACK_END_EVENT ||
+                                 (byte)Message.EID == (byte)Messages_Types_Enum.EDRX_IS_ACTIVE_EVENT_REPORT_MESSAGE ||
+                                 (byte)Message.EID == (byte)Messages_Types_Enum.EDRX_IS_NOT_ACTIVE_EVENT_REPORT_MESSAGE ||
+                                 (byte)Message.EID == (byte)Messages_Types_Enum.EDRX_IS_IS_FINISHED_EVENT_REPORT_MESSAGE ||
+                                 (byte)Message.EID == (byte)Messages_Types_Enum.EDRX_IS_ABOUT_TO_FINISH_EVENT_REPORT_MESSAGE)
                         {
                             Simple_Event_Report_Message _Simple_Event_Report_Message = new Simple_Event_Report_Message((byte)Message.EID);
                             Message.Message_Details = _Simple_Event_Report_Message;
