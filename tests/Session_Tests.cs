@@ -26,8 +26,8 @@ public class Session_Tests
         using (Window_Driver Driver = new Window_Driver())
         {
             Line.Start_Device("--parameter 17=1");
-            Assert.True(AppSettings.Update_DFU_File(File_Jobs_Tests.Make_Firmware_Zip("session.zip", new byte[300], new byte[20], "7"), true));
-            Assert.True(AppSettings.Update_Settings_File(File_Jobs_Tests.Make_Settings_File("session.ini", Settings)));
+            Assert.True(AppSettings.Update_DFU_File(Firmware_And_Settings_File_Tests.Make_Firmware_Zip("session.zip", new byte[300], new byte[20], "7"), true));
+            Assert.True(AppSettings.Update_Settings_File(Firmware_And_Settings_File_Tests.Make_Settings_File("session.ini", Settings)));
             Driver.Choose_Port(Line.Program_Port);
             Driver.Tick("Programm_Firmware_CheckBox", "Programm_Settings_CheckBox", "Read_Device_Settings_CheckBox",
                         "Delete_Parking_DB_CheckBox", "Turn_Off_Device_CheckBox");
@@ -75,7 +75,7 @@ public class Session_Tests
         using (Window_Driver Driver = new Window_Driver())
         {
             Line.Start_Device("--update-seconds 30");
-            Assert.True(AppSettings.Update_DFU_File(File_Jobs_Tests.Make_Firmware_Zip("stop.zip", new byte[10], new byte[10], "7"), false));
+            Assert.True(AppSettings.Update_DFU_File(Firmware_And_Settings_File_Tests.Make_Firmware_Zip("stop.zip", new byte[10], new byte[10], "7"), false));
             Driver.Choose_Port(Line.Program_Port);
             Driver.Tick("Programm_Firmware_CheckBox");
             Driver.Start();
@@ -119,7 +119,7 @@ public class Session_Error_Tests
         using (Window_Driver Driver = new Window_Driver())
         {
             Line.Start_Device("--hardware-type 9");
-            Assert.True(AppSettings.Update_DFU_File(File_Jobs_Tests.Make_Firmware_Zip("reject.zip", new byte[10], new byte[10], "7"), true));
+            Assert.True(AppSettings.Update_DFU_File(Firmware_And_Settings_File_Tests.Make_Firmware_Zip("reject.zip", new byte[10], new byte[10], "7"), true));
             Driver.Choose_Port(Line.Program_Port);
             Driver.Tick("Programm_Firmware_CheckBox");
 

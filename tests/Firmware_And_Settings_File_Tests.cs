@@ -4,7 +4,7 @@ using System.Linq;
 using Shadow_Programmer;
 using Xunit;
 
-public class File_Jobs_Tests
+public class Firmware_And_Settings_File_Tests
 {
     static string Temp_Path(string Name)
     {
