@@ -49,7 +49,7 @@ namespace Shadow_Programmer
                 // the empty catch leaves the cell blank.
                 int progressVal = Convert.ToInt16(value);
                 // For example, 45 gives 0.45, so the bar is 0.45 * cell width - 4 pixels wide.
-                float percentage = ((float)progressVal / 100.0f); 
+                float percentage = progressVal / 100.0f;
                 // Call the base class method to paint the default cell appearance.
                 base.Paint(g, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
 
