@@ -72,6 +72,20 @@ public class Firmware_And_Settings_File_Tests
     }
 
     [Fact]
+    public void Firmware_Files_That_Another_Program_Has_Open_Are_Still_Read()
+    {
+        string Bin_Path = Temp_Path("open.bin");
+        string Dat_Path = Temp_Path("open.dat");
+        File.WriteAllBytes(Bin_Path, Bytes(10));
+        File.WriteAllBytes(Dat_Path, Bytes(10));
+        DFU_Manager_Object Result = new DFU_Manager_Object();
+
+        // A reader that shares the file for reading only, as a viewer would.
+        using (new FileStream(Bin_Path, FileMode.Open, FileAccess.Read, FileShare.Read))
+            Assert.True(BLE_FirmWare_Parser.Try_To_Parse_DFU_Files(Bin_Path, Dat_Path, 0, false, ref Result));
+    }
+
+    [Fact]
     public void Bad_Firmware_Packages_Are_Rejected()
     {
         AppSettings.Init();
