@@ -34,7 +34,7 @@ namespace Shadow_Programmer
                         // The binary blackbox message type is parsed from hex fields. Blackbox
                         // data sent as an event (event ID 33) is handled separately inside the
                         // event parser.
-                        case ((Messages_Types_Enum.SAFETY_BINARY_BLACKBOX_DATA_MESSAGE)):
+                        case (Messages_Types_Enum.SAFETY_BINARY_BLACKBOX_DATA_MESSAGE):
                             {
                                 Try_To_Parse_Safety_Binary_Accident_Data_Message_Recieved(Message_Fields,ref Message);
                                 break;
@@ -443,14 +443,12 @@ namespace Shadow_Programmer
                         }
                         else if ((byte)Message.EID == (byte)Messages_Types_Enum.FINISH_ACCELEROMETER_CALIBRATION_EVENT && Message_Fields.Length >= 23)
                         {
-                            Finish_Accelerometer_Calibration_Event_Report_Message _Finish_Accelerometer_Calibration_Event_Report_Message = new Finish_Accelerometer_Calibration_Event_Report_Message(
+                            Message.Message_Details = new Finish_Accelerometer_Calibration_Event_Report_Message(
                                 Convert.ToByte(Message_Fields[20]), Convert.ToByte(Message_Fields[21]), Convert.ToByte(Message_Fields[22]));
-                            Message.Message_Details = _Finish_Accelerometer_Calibration_Event_Report_Message;
                         }
                         else if ((byte)Message.EID == (byte)Messages_Types_Enum.SMS_RECIEVED_EVENT && Message_Fields.Length >= 21)
                         {
-                            SMS_Event_Report_Message _SMS_Event_Report_Message = new SMS_Event_Report_Message(Message_Fields[20]);
-                            Message.Message_Details = _SMS_Event_Report_Message;
+                            Message.Message_Details = new SMS_Event_Report_Message(Message_Fields[20]);
                         }
                         else if ((((byte)Message.EID == (byte)Messages_Types_Enum.TCOIN_CONNECTED_TO_DEVICE_EVENT_REPORT_MESSAGE) ||
                                   ((byte)Message.EID == (byte)Messages_Types_Enum.TCOIN_DISCONNECTED_FROM_DEVICE_EVENT_REPORT_MESSAGE)) && Message_Fields.Length >= 24)
@@ -501,13 +499,11 @@ namespace Shadow_Programmer
                                  (byte)Message.EID == (byte)Messages_Types_Enum.EDRX_IS_IS_FINISHED_EVENT_REPORT_MESSAGE ||
                                  (byte)Message.EID == (byte)Messages_Types_Enum.EDRX_IS_ABOUT_TO_FINISH_EVENT_REPORT_MESSAGE)
                         {
-                            Simple_Event_Report_Message _Simple_Event_Report_Message = new Simple_Event_Report_Message((byte)Message.EID);
-                            Message.Message_Details = _Simple_Event_Report_Message;
+                            Message.Message_Details = new Simple_Event_Report_Message((byte)Message.EID);
                         }
                         else if ((byte)Message.EID == 1)
                         {
-                            Device_Location_Report_Message _Device_Location_Report_Message = new Device_Location_Report_Message();
-                            Message.Message_Details = _Device_Location_Report_Message;
+                            Message.Message_Details = new Device_Location_Report_Message();
                         }
                     }
                 }
@@ -747,8 +743,8 @@ namespace Shadow_Programmer
                     end_Trip_Details.Trip_Start_GPS.Hour = (byte)Get_Val_From_List(ref Data_Pos, 1, Data_List);
                     end_Trip_Details.Trip_Start_GPS.Minute = (byte)Get_Val_From_List(ref Data_Pos, 1, Data_List);
                     end_Trip_Details.Trip_Start_GPS.Seconds = (byte)Get_Val_From_List(ref Data_Pos, 1, Data_List);
-                    end_Trip_Details.Trip_Start_GPS.Latitude = (double)Get_Lat_Long_From_List(ref Data_Pos, Data_List);
-                    end_Trip_Details.Trip_Start_GPS.Longitude = (double)Get_Lat_Long_From_List(ref Data_Pos, Data_List);
+                    end_Trip_Details.Trip_Start_GPS.Latitude = Get_Lat_Long_From_List(ref Data_Pos, Data_List);
+                    end_Trip_Details.Trip_Start_GPS.Longitude = Get_Lat_Long_From_List(ref Data_Pos, Data_List);
 
                     end_Trip_Details.Trip_End_GPS.Year = (UInt16)Get_Val_From_List(ref Data_Pos, 2, Data_List);
                     end_Trip_Details.Trip_End_GPS.Month = (byte)Get_Val_From_List(ref Data_Pos, 1, Data_List);
@@ -756,8 +752,8 @@ namespace Shadow_Programmer
                     end_Trip_Details.Trip_End_GPS.Hour = (byte)Get_Val_From_List(ref Data_Pos, 1, Data_List);
                     end_Trip_Details.Trip_End_GPS.Minute = (byte)Get_Val_From_List(ref Data_Pos, 1, Data_List);
                     end_Trip_Details.Trip_End_GPS.Seconds = (byte)Get_Val_From_List(ref Data_Pos, 1, Data_List);
-                    end_Trip_Details.Trip_End_GPS.Latitude = (double)Get_Lat_Long_From_List(ref Data_Pos, Data_List);
-                    end_Trip_Details.Trip_End_GPS.Longitude = (double)Get_Lat_Long_From_List(ref Data_Pos, Data_List);
+                    end_Trip_Details.Trip_End_GPS.Latitude = Get_Lat_Long_From_List(ref Data_Pos, Data_List);
+                    end_Trip_Details.Trip_End_GPS.Longitude = Get_Lat_Long_From_List(ref Data_Pos, Data_List);
 
                     return end_Trip_Details;
                 }
@@ -792,8 +788,8 @@ namespace Shadow_Programmer
                     GPS_Debug_Details.Orignal_GPS.Minute = (byte)Get_Val_From_List(ref Data_Pos, 1, Data_List);
                     GPS_Debug_Details.Orignal_GPS.Seconds = (byte)Get_Val_From_List(ref Data_Pos, 1, Data_List);
                     GPS_Debug_Details.Orignal_GPS.Heading = (UInt16)Get_Val_From_List(ref Data_Pos, 2, Data_List);
-                    GPS_Debug_Details.Orignal_GPS.Latitude = (double)Get_Lat_Long_From_List(ref Data_Pos, Data_List);
-                    GPS_Debug_Details.Orignal_GPS.Longitude = (double)Get_Lat_Long_From_List(ref Data_Pos, Data_List);
+                    GPS_Debug_Details.Orignal_GPS.Latitude = Get_Lat_Long_From_List(ref Data_Pos, Data_List);
+                    GPS_Debug_Details.Orignal_GPS.Longitude = Get_Lat_Long_From_List(ref Data_Pos, Data_List);
 
                     GPS_Debug_Details.Last_Valid_GPS.Year = (UInt16)Get_Val_From_List(ref Data_Pos, 2, Data_List);
                     GPS_Debug_Details.Last_Valid_GPS.Month = (byte)Get_Val_From_List(ref Data_Pos, 1, Data_List);
@@ -802,8 +798,8 @@ namespace Shadow_Programmer
                     GPS_Debug_Details.Last_Valid_GPS.Minute = (byte)Get_Val_From_List(ref Data_Pos, 1, Data_List);
                     GPS_Debug_Details.Last_Valid_GPS.Seconds = (byte)Get_Val_From_List(ref Data_Pos, 1, Data_List);
                     GPS_Debug_Details.Last_Valid_GPS.Heading = (UInt16)Get_Val_From_List(ref Data_Pos, 2, Data_List);
-                    GPS_Debug_Details.Last_Valid_GPS.Latitude = (double)Get_Lat_Long_From_List(ref Data_Pos, Data_List);
-                    GPS_Debug_Details.Last_Valid_GPS.Longitude = (double)Get_Lat_Long_From_List(ref Data_Pos, Data_List);
+                    GPS_Debug_Details.Last_Valid_GPS.Latitude = Get_Lat_Long_From_List(ref Data_Pos, Data_List);
+                    GPS_Debug_Details.Last_Valid_GPS.Longitude = Get_Lat_Long_From_List(ref Data_Pos, Data_List);
                     return GPS_Debug_Details;
                 }
             }
@@ -1052,8 +1048,7 @@ namespace Shadow_Programmer
                 int Total_Val = (int)Get_Val_From_List(ref Data_Pos, 4, Data_List);
                 // Coordinates are sent as millionths of a degree. For example 32085300 gives
                 // 32.0853, and 0xFFFFFFFF gives -1, which becomes -0.000001.
-                double Total_cordinate = Total_Val / 1000000.00;
-                return Total_cordinate;
+                return Total_Val / 1000000.00;
             }
             catch { }
             return 0;
