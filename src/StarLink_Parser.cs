@@ -364,8 +364,8 @@ namespace Shadow_Programmer
                     Message.NC = Try_To_Parse_UInt32_Field_Value(Message_Fields[15]);
                     Message.LAC = Try_To_Parse_UInt16_Field_Value(Message_Fields[16]);
                     Message.CID = Try_To_Parse_UInt32_Field_Value(Message_Fields[17]);
-                    Message.VBAT = Try_To_Parse_Float_Field_Value(Message_Fields[18]);
-                    Message.PBAT = Try_To_Parse_Float_Field_Value(Message_Fields[19]);
+                    Message.VBAT = Try_To_Parse_Decimal_Field_Value(Message_Fields[18]);
+                    Message.PBAT = Try_To_Parse_Decimal_Field_Value(Message_Fields[19]);
 
                     // If the event ID field was empty or not a byte, no event-specific details are
                     // built.
@@ -851,10 +851,9 @@ namespace Shadow_Programmer
         }
 
         /// <summary>
-        /// Despite its name, this returns a decimal, boxed as Object. Callers that unbox the result
-        /// must expect decimal.
+        /// The value is boxed as Object. Callers that unbox the result must expect decimal.
         /// </summary>
-        private static Object Try_To_Parse_Float_Field_Value(string Value)
+        private static Object Try_To_Parse_Decimal_Field_Value(string Value)
         {
             if (Value != null && Value != "")
             {
