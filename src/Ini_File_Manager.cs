@@ -68,8 +68,8 @@ namespace Shadow_Programmer
         {
             Byte[] BufferAllSections = new Byte[10000];
             int bytesreturned = GetPrivateProfileSectionNames(BufferAllSections, 10000, path);
-            string A = Encoding.ASCII.GetString(BufferAllSections, 0, bytesreturned);
-            return A.Trim().Trim('\0').Split(new char[] { '\0' });
+            string Section_Names = Encoding.ASCII.GetString(BufferAllSections, 0, bytesreturned);
+            return Section_Names.Trim().Trim('\0').Split(new char[] { '\0' });
         }
 
         /// <summary>
@@ -79,8 +79,8 @@ namespace Shadow_Programmer
         {
             Byte[] BufferAllSections = new Byte[10000];
             int bytesreturned = GetPrivateProfileSection(Section, BufferAllSections, 10000, path);
-            string A = Encoding.ASCII.GetString(BufferAllSections, 0, bytesreturned);
-            return A.Trim().Trim('\0').Split(new char[] { '\0' });
+            string Section_Text = Encoding.ASCII.GetString(BufferAllSections, 0, bytesreturned);
+            return Section_Text.Trim().Trim('\0').Split(new char[] { '\0' });
         }
 
         /// <summary>
@@ -91,24 +91,24 @@ namespace Shadow_Programmer
         {
             try
             {
-                List<string> Temp_List = new List<string>();
+                List<string> Parameters_List = new List<string>();
                 FileInfo INI_File_Info = new FileInfo(path);
                 Int64 INI_File_Lenght = INI_File_Info.Length;
                 // A section cannot be larger than the whole file, so a buffer of the file's length
                 // always holds it.
                 byte[] Temp_INI_Bytes = new byte[INI_File_Lenght];
-                int Temp_Variable = GetPrivateProfileSection(Section, Temp_INI_Bytes, Convert.ToInt32(INI_File_Lenght), path);
+                int Bytes_Returned = GetPrivateProfileSection(Section, Temp_INI_Bytes, Convert.ToInt32(INI_File_Lenght), path);
                 // Uses the system code page, unlike the ASCII decoding above, so non-ASCII
                 // characters decode differently here.
-                string Temp_String_Variable = System.Text.Encoding.Default.GetString(Temp_INI_Bytes, 0, Temp_Variable);
-                string[] Temp_String_Array = Temp_String_Variable.Split('\0');
+                string Section_Text = System.Text.Encoding.Default.GetString(Temp_INI_Bytes, 0, Bytes_Returned);
+                string[] Section_Lines = Section_Text.Split('\0');
 
-                for (int i = 0; i < Temp_String_Array.Length; i++)
-                    if (Temp_String_Array[i] != "")
-                        Temp_List.Add(Temp_String_Array[i]);
+                for (int i = 0; i < Section_Lines.Length; i++)
+                    if (Section_Lines[i] != "")
+                        Parameters_List.Add(Section_Lines[i]);
 
-                if (Temp_List.Count > 0)
-                    return Temp_List; 
+                if (Parameters_List.Count > 0)
+                    return Parameters_List; 
             }
             catch
             {
