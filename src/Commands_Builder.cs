@@ -346,13 +346,13 @@ namespace Shadow_Programmer
             return "";
         }
 
-        static string Get_Command_Header(string Device_IMEI, uint Command_Reference_Number, byte Messsage_Type, bool Command_Have_Data)
+        static string Get_Command_Header(string Device_IMEI, uint Command_Reference_Number, byte Message_Type, bool Command_Have_Data)
         {
             string Command = "";
 
             Command += "SRV";
             Command += Get_Fixed_Device_IMEI_For_Command(Device_IMEI);
-            Command += Messsage_Type.ToString("00") + ",";
+            Command += Message_Type.ToString("00") + ",";
             Command += Command_Reference_Number.ToString();
 
             if (Command_Have_Data == true)
@@ -380,9 +380,7 @@ namespace Shadow_Programmer
                     // short, so no command with an empty body or a partial checksum is built.
                     if (Fixed_Command_Data != "")
                     {
-                        string Command = "$" + Fixed_Command_Data + "*" + CheckSum.ToString("X2") + "\r\n";
-
-                        return Command;
+                        return "$" + Fixed_Command_Data + "*" + CheckSum.ToString("X2") + "\r\n";
                     }
                 }
             }
