@@ -162,9 +162,7 @@ namespace Shadow_Programmer
                         string Fixed_Str     = Parameter_ID_Str.Remove(Index, 12);
                         // Throws for non-digits or values above 65535; the catch turns that into
                         // 0.
-                        ushort Parameter_ID  = Convert.ToUInt16(Fixed_Str);
-
-                        return Parameter_ID;
+                        return Convert.ToUInt16(Fixed_Str);
                     }
                 }
             }
@@ -194,8 +192,7 @@ namespace Shadow_Programmer
                     Hardware_Str = Hardware_Str.Trim();
                     if(Hardware_Str != null && Hardware_Str != "")
                     {
-                        byte Hardware_Type = Convert.ToByte(Hardware_Str);
-                        return Hardware_Type;
+                        return Convert.ToByte(Hardware_Str);
                     }
 
                 }
