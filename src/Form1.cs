@@ -49,7 +49,7 @@ namespace Shadow_Programmer
         private System.Windows.Forms.GroupBox Operation_Status_GroupBox;
         private System.Windows.Forms.DataGridView Operation_Status_Grid;
         private System.Windows.Forms.OpenFileDialog OpenAFileDlg;
-        private System.Windows.Forms.CheckBox Auto_Scroll_ChecBox;
+        private System.Windows.Forms.CheckBox Auto_Scroll_CheckBox;
         private System.Windows.Forms.CheckBox Read_Device_Settings_CheckBox;
         private System.Windows.Forms.CheckBox Delete_Parking_DB_CheckBox;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
@@ -329,7 +329,7 @@ namespace Shadow_Programmer
             Operation_Status_Grid.Rows[RowIndex].DefaultCellStyle.SelectionForeColor = RowColor;
             Operation_Status_Grid.Rows[RowIndex].DefaultCellStyle.SelectionBackColor = Color.FromArgb(64, 64, 64);
 
-            if (Auto_Scroll_ChecBox.Checked)
+            if (Auto_Scroll_CheckBox.Checked)
             {
                 // Making the last row current scrolls the grid to it.
                 Operation_Status_Grid.CurrentCell = Operation_Status_Grid.Rows[Operation_Status_Grid.RowCount - 1].Cells[0];
@@ -696,7 +696,7 @@ namespace Shadow_Programmer
             this.Choose_Firmware_Button = new System.Windows.Forms.Button();
             this.Programm_Firmware_CheckBox = new System.Windows.Forms.CheckBox();
             this.Operation_Status_GroupBox = new System.Windows.Forms.GroupBox();
-            this.Auto_Scroll_ChecBox = new System.Windows.Forms.CheckBox();
+            this.Auto_Scroll_CheckBox = new System.Windows.Forms.CheckBox();
             this.Operation_Status_Grid = new System.Windows.Forms.DataGridView();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1022,7 +1022,7 @@ namespace Shadow_Programmer
             // 
             // Operation_Status_GroupBox
             // 
-            this.Operation_Status_GroupBox.Controls.Add(this.Auto_Scroll_ChecBox);
+            this.Operation_Status_GroupBox.Controls.Add(this.Auto_Scroll_CheckBox);
             this.Operation_Status_GroupBox.Controls.Add(this.Operation_Status_Grid);
             this.Operation_Status_GroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Operation_Status_GroupBox.ForeColor = System.Drawing.Color.Lime;
@@ -1033,18 +1033,18 @@ namespace Shadow_Programmer
             this.Operation_Status_GroupBox.TabStop = false;
             this.Operation_Status_GroupBox.Text = "Operation Status";
             // 
-            // Auto_Scroll_ChecBox
+            // Auto_Scroll_CheckBox
             // 
-            this.Auto_Scroll_ChecBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.Auto_Scroll_ChecBox.AutoSize = true;
-            this.Auto_Scroll_ChecBox.Checked = true;
-            this.Auto_Scroll_ChecBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.Auto_Scroll_ChecBox.Location = new System.Drawing.Point(312, 12);
-            this.Auto_Scroll_ChecBox.Name = "Auto_Scroll_ChecBox";
-            this.Auto_Scroll_ChecBox.Size = new System.Drawing.Size(77, 17);
-            this.Auto_Scroll_ChecBox.TabIndex = 50;
-            this.Auto_Scroll_ChecBox.Text = "Auto Scroll";
-            this.Auto_Scroll_ChecBox.UseVisualStyleBackColor = true;
+            this.Auto_Scroll_CheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.Auto_Scroll_CheckBox.AutoSize = true;
+            this.Auto_Scroll_CheckBox.Checked = true;
+            this.Auto_Scroll_CheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.Auto_Scroll_CheckBox.Location = new System.Drawing.Point(312, 12);
+            this.Auto_Scroll_CheckBox.Name = "Auto_Scroll_CheckBox";
+            this.Auto_Scroll_CheckBox.Size = new System.Drawing.Size(77, 17);
+            this.Auto_Scroll_CheckBox.TabIndex = 50;
+            this.Auto_Scroll_CheckBox.Text = "Auto Scroll";
+            this.Auto_Scroll_CheckBox.UseVisualStyleBackColor = true;
             // 
             // Operation_Status_Grid
             // 
