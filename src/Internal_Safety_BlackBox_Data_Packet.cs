@@ -55,19 +55,19 @@ namespace Shadow_Programmer
         {
             if (this.Is_Binary_BlackBox_Packet_Data_With_GPS > 0)
             {
-                double Temp_Val = 0;
+                double Coordinate = 0;
                 if (Is_Lat)
                 {
-                    Temp_Val = System.Convert.ToDouble(this.GPS_Lat);
+                    Coordinate = System.Convert.ToDouble(this.GPS_Lat);
                 }
                 else
                 {
-                    Temp_Val = System.Convert.ToDouble(this.GPS_Long);
+                    Coordinate = System.Convert.ToDouble(this.GPS_Long);
                 }
 
-                Temp_Val = Temp_Val / 1000000.0;
+                Coordinate = Coordinate / 1000000.0;
                 // The fixed six-decimal format keeps all the stored precision.
-                return Temp_Val.ToString("0.000000");
+                return Coordinate.ToString("0.000000");
             }
 
             return "";
